@@ -313,7 +313,7 @@ namespace SysSetting
                 return;
             }
 
-            FrmCheckModify frmCheckModify = new FrmCheckModify();
+            FrmCheckModifySeldarel frmCheckModify = new FrmCheckModifySeldarel();
 
             frmCheckModify.Text = "增加复核级别设置";
             frmCheckModify.ShowDialog();
@@ -404,7 +404,7 @@ namespace SysSetting
                 return;
             }
 
-            FrmCheckModify frmCheckModify = new FrmCheckModify();
+            FrmCheckModifySeldarel frmCheckModify = new FrmCheckModifySeldarel();
             frmCheckModify.Text = "修改复核级别设置";
             frmCheckModify.SetCheckModify(checkConfig);
             frmCheckModify.ShowDialog();

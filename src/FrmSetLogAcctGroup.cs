@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CLNewStrQuery;
 using TransStrategy;
-using AbcCmp.Transactions.Core;
+using SolmerenCmp.Transactions.Core;
 using MenuClass;
 using PubControl;
 using pubField;
