@@ -407,6 +407,7 @@ namespace SysSetting
             FrmCheckModifySeldarel frmCheckModify = new FrmCheckModifySeldarel();
             frmCheckModify.Text = "修改复核级别设置";
             frmCheckModify.SetCheckModify(checkConfig);
+            frmCheckModify.isModify = true;
             frmCheckModify.ShowDialog();
 
             if (frmCheckModify.DialogResult != DialogResult.OK)
@@ -754,6 +755,7 @@ namespace SysSetting
         {
             FrmCheckModifySeldarel frmCheckModify = new FrmCheckModifySeldarel();
             frmCheckModify.SetCheckModify(checkConfig);
+            frmCheckModify.isModify = true;
 
             if (DialogResult.OK != frmCheckModify.ShowDialog())
             {

@@ -38,8 +38,9 @@ namespace SysSetting
             this.edtThree.Text = Three;
             this.edtFour.Text = Four;
             this.edtFive.Text = Five;
-            // Only "0" or "否" clear the box. Any other value, including an empty one, checks it.
-            if (Control == "0" || Control == "否")
+            // The not-strict codes of either edition ("0", "2") or "否" clear the box. Any other
+            // value, including an empty one, checks it.
+            if (Control == "0" || Control == CheckConfigInfo.NotStrictControlValue || Control == "否")
             {
                 this.chkControl.Checked = false;
             }
