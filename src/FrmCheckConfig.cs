@@ -1255,9 +1255,8 @@ namespace SysSetting
 
         private void FrmCheckConfig_Load(object sender, EventArgs e)
         {
-            // Init runs again on Load after the constructor has already called it. The columns
-            // added in Init for the SELDAREL mode are added on each call.
-            this.Init();
+            // Init has already run in the constructor; running it again would add the SELDAREL
+            // mode's columns a second time.
         }
     }
 }
