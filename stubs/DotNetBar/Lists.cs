@@ -25,6 +25,18 @@ namespace DevComponents.DotNetBar.Controls
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }
+
+        /// <summary>
+        /// As on Windows, removing or clearing items changes the selection without raising
+        /// SelectedIndexChanged; only setting the selection raises it.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            foreach (System.Diagnostics.StackFrame frame in new System.Diagnostics.StackTrace().GetFrames())
+                if (frame.GetMethod().DeclaringType == typeof(ObjectCollection))
+                    return;
+            base.OnSelectedIndexChanged(e);
+        }
     }
 
     /// <summary>Settings of ComboTree's drop-down button.</summary>

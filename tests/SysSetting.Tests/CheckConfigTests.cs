@@ -11,7 +11,7 @@ namespace SysSetting.Tests
     public class CheckConfigTests
     {
         /// <summary>Answers the 复核设置 dialog with an amount, five level counts and the strict box.</summary>
-        public static System.Action<Form> Fill(string amount, string levels, bool strict)
+        internal static System.Action<Form> Fill(string amount, string levels, bool strict)
         {
             return f =>
             {
