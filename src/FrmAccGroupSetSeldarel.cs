@@ -131,6 +131,7 @@ namespace SysSetting
                         }
                         this.AccGrp.MoveNext();
                     }
+                    LoadUnGroupAndProv();
                     // cmbGroup is Sorted, so index 0 is the first entry in sort order, not the
                     // first one added. This throws if AccGrp holds no rows, and the catch below
                     // swallows it.
@@ -211,6 +212,16 @@ namespace SysSetting
                 }
                 this.AccGrp.MoveNext();
             }
+            LoadUnGroupAndProv();
+            this.cmbGroup.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Adds the ungrouped entry and reads the provinces for the tree, whichever way AccGrp was
+        /// loaded.
+        /// </summary>
+        private void LoadUnGroupAndProv()
+        {
             //初始化的时候创建，如果遍历后未曾添加或者账户均属于某一组，则check后仍为null
             if (!this.cmbGroup.Items.Contains("1000-未分组账户"))
             {
@@ -225,7 +236,6 @@ namespace SysSetting
                     saProv[i] = this.DictObj.GetValue(40, cdProv.GetFieldByNames("Prov", i));
                 }
             }
-            this.cmbGroup.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -314,10 +324,10 @@ namespace SysSetting
                             if (SendRecv())
                             {
                                 this.ImportToXml();
-                                // Delete moves the cursor onto the next record, so MoveNext only
-                                // runs when still inside the list. This keeps each record from
-                                // being skipped or read twice.
+                                // Delete moves the cursor onto the next record, so MoveNext is
+                                // skipped; otherwise that record would not be checked.
                                 AcctGroupNo.Delete(AcctGroupNo.iCurRecordNo);
+                                continue;
                             }
                         }
                     }
@@ -575,9 +585,8 @@ namespace SysSetting
                                {
                                        if (this.treeView1.Nodes[i].Nodes[j].Checked)
                                        {
-                                               // lvGroup items are created without a key, so
-                                               // ContainsKey compares against item names, not
-                                               // displayed text.
+                                               // lvGroup items are keyed by their text, so an
+                                               // account already in the group is skipped.
                                                if (this.lvGroup.Items.ContainsKey(this.treeView1.Nodes[i].Nodes[j].Text))
                                                {
                                                        continue;
@@ -1035,7 +1044,8 @@ namespace SysSetting
                     {
                         foreach (string Item in GrpList)
                         {
-                            this.lvGroup.Items.Add(new ListViewItem(new string[] { Item }));
+                            // Keyed by its text, so the move-in handler can tell it is already here.
+                            this.lvGroup.Items.Add(Item, Item, -1);
                         }
                     }
                 }
