@@ -318,20 +318,15 @@ namespace SysSetting
         {
             try
             {
-                // Result is false after the add or rename dialog was cancelled. The next save
-                // click only clears the flag and does nothing else.
-                if (!Result)
-                {
-                    Result = true;
-                    return;
-                }
                 // The file name is built from CorpNo and OpNo, so each operator of a corporation
                 // writes its own batch file; the same name is sent in the package.
                 GroupFileName = "UpLogAccGroup." + ClientInfo.GetFieldByName("CorpNo")  + "_" + ClientInfo.GetFieldByName("OpNo");
-                if (PubDialog.ShowDlgForm("确定要保存账簿分组吗？", pubDlgInfo.mt_Confirmation, "", 3) == DialogResult.OK)
+                // Cancelling sends nothing.
+                if (PubDialog.ShowDlgForm("确定要保存账簿分组吗？", pubDlgInfo.mt_Confirmation, "", 3) != DialogResult.OK)
                 {
-                    CsDataImportObj.SaveToFile(pubDataPath.DetailPath + GroupFileName, false);
+                    return;
                 }
+                CsDataImportObj.SaveToFile(pubDataPath.DetailPath + GroupFileName, false);
                 // The save uses the form's CheckData, so an empty account stops it before any
                 // package is built.
                 DegCheckData = this.CheckData;
@@ -406,12 +401,12 @@ namespace SysSetting
                     int TempInt = 0;
                     int ListInt = 0;
                     //取得列表中最大的账簿组号
-                    for (int i = 0; i < CsDataImportObj.iRecordCounts; i++)
+                    for (int i = 0; i < cmbGroup.Items.Count; i++)
                     {
-                        // The new group number is one more than the highest GroupNo among the
-                        // rows. For example, rows in groups 1000 and 1003 give 1004. Every GroupNo
-                        // must parse as an integer.
-                        ListInt = Convert.ToInt32(CsDataImportObj.GetFieldByNames("GroupNo", i));
+                        // The new group number is one more than the highest GroupNo in the combo,
+                        // which also holds groups added but still empty. For example, groups 1000
+                        // and 1003 give 1004. Every GroupNo must parse as an integer.
+                        ListInt = Convert.ToInt32(cmbGroup.Items[i].ToString().Split('-')[0]);
                         if (ListInt > TempInt)
                         {
                             TempInt = ListInt;
@@ -490,7 +485,7 @@ namespace SysSetting
                     PubDialog.ShowDlgForm("请选择需要删除的组别", pubDlgInfo.mt_Information, "", 0);
                     return;
                 }
-                if (PubDialog.ShowDlgForm("确定要删除此账簿组吗？", pubDlgInfo.mt_Information, "", 0) == DialogResult.Cancel)
+                if (PubDialog.ShowDlgForm("确定要删除此账簿组吗？", pubDlgInfo.mt_Confirmation, "", 3) == DialogResult.Cancel)
                 {
                     return;
                 }
