@@ -425,10 +425,12 @@ namespace SysSetting
                     if (FFS.GetFieldByNames("FormatType", iCnt) == "0")
                     {
                         chkFFS.Checked = true;
+                        chkMFS.Checked = false;
                     }
                     else
                     {
                         chkMFS.Checked = true;
+                        chkFFS.Checked = false;
                     }
                     txtParase.Text = FFS.GetFieldByNames("Parse", iCnt);
                     strPk=FFS.GetFieldByNames("Parameter", iCnt);
@@ -449,7 +451,8 @@ namespace SysSetting
             this.lvField.Items.Clear();
             for (iCnt = 0; iCnt <= MFS.iRecordCounts - 1; iCnt++)
             {
-                ListViewItem listItem = new ListViewItem(new string[] { MFS.GetFieldByNames("Field", iCnt), MFS.GetFieldByNames("ICC", iCnt), MFS.GetFieldByNames("ICCLen", iCnt), MFS.GetFieldByNames("ERP", iCnt), MFS.GetFieldByNames("ERPLen", iCnt) });
+                // One cell per column; ICCLen is not shown and stays in MFS for the save.
+                ListViewItem listItem = new ListViewItem(new string[] { MFS.GetFieldByNames("Field", iCnt), MFS.GetFieldByNames("ICC", iCnt), MFS.GetFieldByNames("ERP", iCnt), MFS.GetFieldByNames("ERPLen", iCnt) });
                 this.lvField.Items.AddRange(new ListViewItem[]{listItem});
             }
         }
@@ -515,10 +518,9 @@ namespace SysSetting
             OperXmlObj.insertXmlNode("/ap/Seldarel/CertType", txtParase.Text, OperClass.InsertModeType.mt_Empty);
             for (iCnt = 0; iCnt <= lvField.Items.Count - 1; iCnt++)
             {
-                // Each row's first four cells are written as pipe-terminated values and all rows
-                // are joined into one string. For example, rows "A,1,2,3" and "B,4,5,6" give
-                // "A|1|2|3|B|4|5|6|".
-                pk = pk + lvField.Items[iCnt].SubItems[0].Text + "|" + lvField.Items[iCnt].SubItems[1].Text + "|" + lvField.Items[iCnt].SubItems[2].Text + "|" + lvField.Items[iCnt].SubItems[3].Text + "|";
+                // Each row is written as Field|ICC|ICCLen|ERP|ERPLen|, the format the query reads,
+                // with ICCLen from the queried MFS row, and all rows are joined into one string.
+                pk = pk + lvField.Items[iCnt].SubItems[0].Text + "|" + lvField.Items[iCnt].SubItems[1].Text + "|" + MFS.GetFieldByNames("ICCLen", iCnt) + "|" + lvField.Items[iCnt].SubItems[2].Text + "|" + lvField.Items[iCnt].SubItems[3].Text + "|";
             }
             OperXmlObj.insertXmlNode("/ap/Seldarel/DictValue", pk, OperClass.InsertModeType.mt_Empty);
             return true;
