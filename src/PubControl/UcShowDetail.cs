@@ -29,6 +29,7 @@ namespace PubControl
                 if (UcDoubleClick != null && e.RowIndex >= 0) UcDoubleClick(this, e);
             };
             dgvSimeple.DataBindingComplete += delegate { SetHeaders(); dgvSimeple.ClearSelection(); };
+            dgvSimeple.RowsAdded += delegate { dgvSimeple.AutoResizeColumns(); };
             Controls.Add(dgvSimeple);
         }
 

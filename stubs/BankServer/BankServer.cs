@@ -38,9 +38,6 @@ namespace BankServer
         /// <summary>Raw XML of each request, same order as Received.</summary>
         public List<string> ReceivedXml = new List<string>();
 
-        /// <summary>When set, each received batch file is also written there under its BatchFileName.</summary>
-        public string DetailDir;
-
         /// <summary>Lock held around each request's handling; tests may take it to read the state.</summary>
         public readonly object SyncRoot = new object();
 
@@ -181,23 +178,7 @@ namespace BankServer
             }
             Received.Add(code);
             ReceivedXml.Add(xml);
-            SaveDetail(req);
             return Dispatch(code, req).ToString();
-        }
-
-        private void SaveDetail(Request req)
-        {
-            if (string.IsNullOrEmpty(DetailDir) || req.File.Length == 0)
-            {
-                return;
-            }
-            string name = Path.GetFileName(req.Get("/ap/Cmp/BatchFileName"));
-            if (name.Length == 0)
-            {
-                name = "batch.txt";
-            }
-            Directory.CreateDirectory(DetailDir);
-            File.WriteAllText(Path.Combine(DetailDir, name), req.File, new UTF8Encoding(false));
         }
 
         #region 文本文件
