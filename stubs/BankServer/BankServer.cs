@@ -189,7 +189,8 @@ namespace BankServer
         }
 
         /// <summary>
-        /// Non-blank lines of a tab-separated text, each split into its fields.
+        /// Non-blank lines of a tab-separated text, each split into its fields; a line starting
+        /// with '#' is a comment.
         /// </summary>
         public static List<string[]> SplitLines(string text)
         {
@@ -197,7 +198,7 @@ namespace BankServer
             foreach (string raw in StripBom(text ?? "").Split('\n'))
             {
                 string line = raw.TrimEnd('\r');
-                if (line.Trim().Length == 0)
+                if (line.Trim().Length == 0 || line.StartsWith("#"))
                 {
                     continue;
                 }
