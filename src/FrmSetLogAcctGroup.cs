@@ -29,7 +29,6 @@ namespace SysSetting
         TransStrategyClass Trans2 = null;
         //保存文件名
         string GroupFileName = "";
-        bool Result = true;
         public string AcctGroupName = "";
         #endregion
 
@@ -391,7 +390,6 @@ namespace SysSetting
                 MainFormInfo.FormShow(frm, "dialog");
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
-                    Result = false;
                     return;
                 }
                 // AcctGroupName is filled by FrmAddGroup through the reference to this form, and
@@ -449,7 +447,6 @@ namespace SysSetting
                 MainFormInfo.FormShow(frm, "dialog");
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
-                    Result = false;
                     return;
                 }
                 // Combo entries are "GroupNo-GroupName". With no '-' in the text, index 1 does not
