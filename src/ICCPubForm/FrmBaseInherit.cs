@@ -130,8 +130,7 @@ namespace ICCPubForm
             bool ok = SendRecv();
             if (ok && OperXmlObj.getXmlNodeText("/ap/Cmp/FieldNum") != OperXml.ErrorText)
             {
-                CsDataImportObj.LoadIncludeHeadString(OperXmlObj.getXmlNodeText("/ap/Cmp/RespPrvData"),
-                    int.Parse(OperXmlObj.getXmlNodeText("/ap/Cmp/FieldNum")), int.Parse(OperXmlObj.getXmlNodeText("/ap/Cmp/RecordNum")) + 1);
+                CommClient.LoadRows(OperXmlObj, CsDataImportObj);
             }
             return showRecvMsg() && ok;
         }

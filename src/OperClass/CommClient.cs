@@ -33,6 +33,15 @@ namespace OperClass
         }
 
         /// <summary>
+        /// 把应答中带表头的记录（/ap/Cmp 下的 FieldNum、RecordNum、RespPrvData）装入 target
+        /// </summary>
+        public static void LoadRows(OperXml xml, csDataImport target)
+        {
+            target.LoadIncludeHeadString(xml.getXmlNodeText("/ap/Cmp/RespPrvData"),
+                int.Parse(xml.getXmlNodeText("/ap/Cmp/FieldNum")), int.Parse(xml.getXmlNodeText("/ap/Cmp/RecordNum")) + 1);
+        }
+
+        /// <summary>
         /// 发送并接收；通讯失败时返回 false，error 为原因
         /// </summary>
         public static bool SendRecv(OperXml xml, out string error)

@@ -33,7 +33,7 @@ namespace PubControl
                     string parent = dict.Data.GetFieldByNames("Parent", i);
                     TreeNodeCollection nodes = parent == "" ? Nodes : Nodes[parent].Nodes;
                     string key = dict.Data.GetFieldByNames("Key", i);
-                    nodes.Add(key, key + "-" + dict.Data.GetFieldByNames("Text", i)).Tag = key;
+                    nodes.Add(key, dict.GetDisplayText(i)).Tag = key;
                 }
             }
         }

@@ -46,8 +46,7 @@ namespace PubControl
                 pubDictionary dict = pubDictionary.Instance;
                 foreach (int i in dict.GetEntries(value))
                 {
-                    string key = dict.Data.GetFieldByNames("Key", i);
-                    Items.Add(new DictItem { Key = key, Text = key + "-" + dict.Data.GetFieldByNames("Text", i) });
+                    Items.Add(new DictItem { Key = dict.Data.GetFieldByNames("Key", i), Text = dict.GetDisplayText(i) });
                 }
             }
         }

@@ -57,8 +57,7 @@ namespace SolmerenCmp.Transactions.Core
                 return false;
             }
             Data = new csDataImport();
-            Data.LoadIncludeHeadString(RespPrvData, int.Parse(Xml.getXmlNodeText("/ap/Cmp/FieldNum")),
-                int.Parse(Xml.getXmlNodeText("/ap/Cmp/RecordNum")) + 1);
+            CommClient.LoadRows(Xml, Data);
             return true;
         }
     }

@@ -84,6 +84,14 @@ namespace pubField
             return Data.getAllIndexByFilterStr(Filter(dictIndex));
         }
 
+        /// <summary>
+        /// 条目的显示文字“键-名称”（CSPubFuntion.UnPackDict 的逆）
+        /// </summary>
+        public string GetDisplayText(int entry)
+        {
+            return Data.GetFieldByNames("Key", entry) + "-" + Data.GetFieldByNames("Text", entry);
+        }
+
         private static string Filter(int dictIndex)
         {
             return "DictIndex = '" + dictIndex + "'";
