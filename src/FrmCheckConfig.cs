@@ -847,7 +847,7 @@ namespace SysSetting
             // A currency change drops the loaded rules and clears Flag, so a new query is required
             // before Add.
             CsDataImportObj.Clear(false);
-            this.ucShowCheckConfig.BindData();
+            this.ucShowCheckConfig.ClearRows();
             Flag = false;
         }
         #endregion

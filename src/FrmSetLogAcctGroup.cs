@@ -653,6 +653,7 @@ namespace SysSetting
             lvUnGroup.Items.Clear();
             listGroup.Items.Clear();
             cmbGroup.Items.Clear();
+            CsDataImportObj = new csDataImport();
         }
     }
 }

@@ -15,6 +15,8 @@ namespace BaseFormDll
 
         public BaseForm()
         {
+            // 基类按客户区 820×515 设计；未设 ribbonClient.Size 的界面以此为准
+            ClientSize = new Size(820, 515);
             ribbonClient = new RibbonClientPanel();
             ribbonClient.Dock = DockStyle.Fill;
             ribbonClient.BackColor = SystemColors.Control;

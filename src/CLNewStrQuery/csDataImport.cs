@@ -145,6 +145,16 @@ namespace CLNewStrQuery
             }
             iCurRecordNo = 0;
         }
+
+        /// <summary>
+        /// 副本：记录与原记录集互不影响
+        /// </summary>
+        public csDataImport Copy()
+        {
+            csDataImport copy = (csDataImport)MemberwiseClone();
+            copy.dtIccData = dtIccData.Copy();
+            return copy;
+        }
         #endregion
 
         #region 查找

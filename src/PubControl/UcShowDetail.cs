@@ -29,7 +29,8 @@ namespace PubControl
                 if (UcDoubleClick != null && e.RowIndex >= 0) UcDoubleClick(this, e);
             };
             dgvSimeple.DataBindingComplete += delegate { SetHeaders(); dgvSimeple.ClearSelection(); };
-            dgvSimeple.RowsAdded += delegate { dgvSimeple.AutoResizeColumns(); };
+            // 逐格填值的行在单元格有值后再定列宽（加行时单元格尚空）
+            dgvSimeple.CellValueChanged += delegate { dgvSimeple.AutoResizeColumns(); };
             Controls.Add(dgvSimeple);
         }
 
@@ -109,6 +110,7 @@ namespace PubControl
                 col.HeaderText = pubInterface.GetTitle(TransCode, col.DataPropertyName);
                 col.SortMode = Sorted ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             }
+            dgvSimeple.AutoResizeColumns();
         }
     }
 }

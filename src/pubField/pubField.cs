@@ -36,7 +36,7 @@ namespace pubField
     }
 
     /// <summary>
-    /// 数据池：按名字存放各界面共用的数据
+    /// 数据池：按名字存放各界面共用的数据。记录集存取的都是副本，界面上未保存的修改不进数据池。
     /// </summary>
     public class pubDataPool
     {
@@ -46,12 +46,18 @@ namespace pubField
         public object GetDatabyKey(string key)
         {
             object value;
-            return pool.TryGetValue(key, out value) ? value : null;
+            return pool.TryGetValue(key, out value) ? Copy(value) : null;
         }
 
         public void SetDatabyKey(string key, object value)
         {
-            pool[key] = value;
+            pool[key] = Copy(value);
+        }
+
+        private static object Copy(object value)
+        {
+            csDataImport data = value as csDataImport;
+            return data == null ? value : data.Copy();
         }
     }
 

@@ -14,6 +14,13 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ComboBoxEx : ComboBox
     {
+        /// <summary>As on Windows, the item height applies to owner-drawn items only; plain items take the font's height.</summary>
+        public new int ItemHeight
+        {
+            get { return base.ItemHeight; }
+            set { if (DrawMode != DrawMode.Normal) base.ItemHeight = value; }
+        }
+
         /// <summary>Draws the item's display text (GetItemText), so owner-drawn items are not blank.</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

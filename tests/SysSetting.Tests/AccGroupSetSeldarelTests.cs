@@ -39,6 +39,7 @@ namespace SysSetting.Tests
                     {
                         accounts.AddStringList("62220201000001" + i.ToString("00") + "|11|01|北京备用户" + i + "|1|1|");
                     }
+                    pubDataPool.Instance.SetDatabyKey("AcctAuthObj", accounts);
                     FrmAccGroupSetSeldarel form = Open<FrmAccGroupSetSeldarel>("账户组设置");
                     ComboBox groups = Get<ComboBox>(form, "cmbGroup");
                     Assert.Equal(new[] { "1000-未分组账户", "2001-集团直属" }, groups.Items.Cast<string>());
@@ -98,8 +99,10 @@ namespace SysSetting.Tests
                 {
                     h.Server.AccountGroups.Add(new Dictionary<string, string> { { "GroupNo", "2002" }, { "GroupName", "集团二部" }, { "Prov", "31" }, { "AccNo", "6222031000000022" }, { "Cur", "01" } });
                     h.Server.AccountGroups.Add(new Dictionary<string, string> { { "GroupNo", "2003" }, { "GroupName", "集团三部" }, { "Prov", "44" }, { "AccNo", "6222044000000032" }, { "Cur", "01" } });
-                    ((csDataImport)pubDataPool.Instance.GetDatabyKey("AGroupObj")).AddStringList("2002|集团二部|");
-                    ((csDataImport)pubDataPool.Instance.GetDatabyKey("AGroupObj")).AddStringList("2003|集团三部|");
+                    csDataImport known = (csDataImport)pubDataPool.Instance.GetDatabyKey("AGroupObj");
+                    known.AddStringList("2002|集团二部|");
+                    known.AddStringList("2003|集团三部|");
+                    pubDataPool.Instance.SetDatabyKey("AGroupObj", known);
                     FrmAccGroupSetSeldarel form = Open<FrmAccGroupSetSeldarel>("账户组设置");
                     ComboBox groups = Get<ComboBox>(form, "cmbGroup");
 

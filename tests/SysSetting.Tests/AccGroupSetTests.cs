@@ -137,5 +137,28 @@ namespace SysSetting.Tests
                 });
             }
         }
+
+        [Fact]
+        public void EditsNeverSavedDoNotComeBack()
+        {
+            using (new UiHarness())
+            {
+                Run(() =>
+                {
+                    FrmAccGroupSet form = Open<FrmAccGroupSet>("账户组设置");
+                    Select(form, "1001-结算户");
+                    Check(form, "lvGroup", "6222020100000011");
+                    Click(form, "btnMoveOut");
+                    Assert.Equal(new[] { "6222031000000021" }, Items(form, "lvGroup"));
+                    form.Close();
+
+                    form = Open<FrmAccGroupSet>("账户组设置");
+                    Select(form, "1001-结算户");
+                    Assert.Equal(new[] { "6222020100000011", "6222031000000021" }, Items(form, "lvGroup"));
+                    Click(form, "buttonX1");
+                    Assert.Equal("设置未修改，不需要提交！", LastSeen);
+                });
+            }
+        }
     }
 }

@@ -90,5 +90,28 @@ namespace SysSetting.Tests
                 });
             }
         }
+
+        [Fact]
+        public void ACurrencyChangeEmptiesTheGrid()
+        {
+            using (UiHarness h = new UiHarness("AppVersion=ConstructionAccount"))
+            {
+                Run(() =>
+                {
+                    FrmCheckConfig form = Open<FrmCheckConfig>("复核权限设置");
+                    Get<UCcombox>(form, "cmbTransCodeSeldarel").InitValue = "S101";
+                    Answer(Ok, Fill("50000", "1/0/0/0/0", true), Ok);
+                    Click(form, "btnSubmit");
+                    DataGridView grid = Get<UcShowDetail>(form, "ucShowCheckConfig").dgvSimeple;
+                    Assert.Equal(1, grid.Rows.Count);
+
+                    Get<UCcombox>(form, "cmbCur").InitValue = "14";
+                    Assert.Equal(0, grid.Rows.Count);
+                    Click(form, "btnDel");
+                    Assert.Equal("请先选择一条记录", LastSeen);
+                    Assert.Single(h.Server.CheckRules);
+                });
+            }
+        }
     }
 }

@@ -147,5 +147,22 @@ namespace SysSetting.Tests
                 });
             }
         }
+
+        [Fact]
+        public void TheButtonsLieInsideTheWindow()
+        {
+            using (new UiHarness())
+            {
+                Run(() =>
+                {
+                    FrmCheckConfig form = Open<FrmCheckConfig>("复核权限设置");
+                    foreach (string name in new[] { "btnAdd", "btnModify", "btnDel" })
+                    {
+                        Control button = Get<Control>(form, name);
+                        Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))), name);
+                    }
+                });
+            }
+        }
     }
 }

@@ -124,5 +124,28 @@ namespace SysSetting.Tests
                 });
             }
         }
+
+        [Fact]
+        public void AnAccountChangeDropsTheQueriedRows()
+        {
+            using (UiHarness h = new UiHarness())
+            {
+                Run(() =>
+                {
+                    FrmSetLogAcctGroup form = Open<FrmSetLogAcctGroup>("账簿组设置");
+                    Pick(form, "6222020100000011");
+                    Click(form, "btnSubmit");
+                    Pick(form, "6222020100000012");
+                    Answer(Ok, Ok);
+                    Click(form, "btnSave");
+                    Assert.Contains("<TotalCount>0</TotalCount>", h.Server.ReceivedXml.Last());
+                    Assert.Empty(h.Server.LedgerGroups);
+
+                    Pick(form, "6222020100000011");
+                    Click(form, "btnSubmit");
+                    Assert.Equal(4, Get<ListView>(form, "lvUnGroup").Items.Count);
+                });
+            }
+        }
     }
 }
