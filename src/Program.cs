@@ -65,7 +65,6 @@ namespace SysSetting
             pool.SetDatabyKey("AcctAuthObj", Load(new csAccountQuery(), "AccInfo.acc"));
             pool.SetDatabyKey("AcctObj", Load(new csAccountQuery(), "AccInfo.acc"));
             pool.SetDatabyKey("AcctGroupObj", Load(new csAccountQuery(), "AccGroup.acc"));
-            pool.SetDatabyKey("BatchSetInfo", Load(new csDataImport(), "BatchSetInfo.txt"));
             pool.SetDatabyKey("AGroupObj", File.Exists(pubDataPath.DataPath + "AGroup.txt") ? Load(new csDataImport(), "AGroup.txt") : null);
             pool.SetDatabyKey("AccTmpGrpObj", null);
         }

@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace CLNewStrQuery
 {
@@ -315,7 +316,11 @@ namespace CLNewStrQuery
             {
                 return tokens;
             }
-            tokens.AddRange(text.Split('|'));
+            // 值中的 '|' 写作 "\|"
+            foreach (string token in Regex.Split(text, @"(?<!\\)\|"))
+            {
+                tokens.Add(token.Replace("\\|", "|"));
+            }
             if (text.EndsWith("|"))
             {
                 tokens.RemoveAt(tokens.Count - 1);

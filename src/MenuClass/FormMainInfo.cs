@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using CLNewStrQuery;
 using CLPubFunction;
+using OperClass;
+using pubField;
 using SysSetting;
 
 namespace MenuClass
@@ -40,6 +43,7 @@ namespace MenuClass
             menu.DropDownItems.Add("账簿组设置", null, delegate { FormShow(new FrmSetLogAcctGroup(), ""); });
             menu.DropDownItems.Add("批量导入设置", null, delegate
             {
+                pubDataPool.Instance.SetDatabyKey("BatchSetInfo", QueryBatchSetInfo());
                 FrmBatchSetInfo frm = new FrmBatchSetInfo();
                 frm.LoadFlag = "1";
                 FormShow(frm, "");
@@ -47,6 +51,22 @@ namespace MenuClass
             MainMenu.Items.Add(menu);
             Controls.Add(MainMenu);
             MainMenuStrip = MainMenu;
+        }
+
+        /// <summary>
+        /// 本企业在服务器上的批量导入设置（CQLT01）；服务器连不上时为空
+        /// </summary>
+        private static csDataImport QueryBatchSetInfo()
+        {
+            OperXml xml = new OperXml();
+            csDataImport setups = new csDataImport();
+            string error;
+            CommClient.MakeHead(xml, "CQLT01");
+            if (CommClient.SendRecv(xml, out error) && xml.getXmlNodeText("/ap/Cmp/FieldNum") != OperXml.ErrorText)
+            {
+                CommClient.LoadRows(xml, setups);
+            }
+            return setups;
         }
 
         /// <summary>

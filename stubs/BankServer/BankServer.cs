@@ -44,13 +44,18 @@ namespace BankServer
         private HttpListener _Listener;
         private Thread _Thread;
 
+        /// <summary>The batch-import setups' file, written back on each CMLT01 so that they outlive a restart.</summary>
+        private readonly string _BatchSetupFile;
+
         /// <summary>
-        /// Loads the seed files (ledgers.txt, accgroups.txt) from dataDir; a missing file means no seed.
+        /// Loads the seed files (ledgers.txt, accgroups.txt, batchsetups.txt) from dataDir; a missing file means no seed.
         /// </summary>
         public BankServer(string dataDir)
         {
             Ledgers = ReadTable(Path.Combine(dataDir, "ledgers.txt"));
             AccountGroups = ReadTable(Path.Combine(dataDir, "accgroups.txt"));
+            _BatchSetupFile = Path.Combine(dataDir, "batchsetups.txt");
+            BatchSetups = ReadTable(_BatchSetupFile);
         }
 
         /// <summary>
@@ -318,7 +323,8 @@ namespace BankServer
         }
 
         /// <summary>
-        /// Rows with head: FieldNum, RecordNum and RespPrvData (head names then values, each followed by '|').
+        /// Rows with head: FieldNum, RecordNum and RespPrvData (head names then values, each followed by
+        /// '|'; a '|' inside a value is written "\|").
         /// </summary>
         public Reply Rows(string countPath, string dataPath, string[] head, List<string[]> records)
         {
@@ -331,7 +337,7 @@ namespace BankServer
             {
                 foreach (string value in record)
                 {
-                    sb.Append(value).Append('|');
+                    sb.Append(value.Replace("|", "\\|")).Append('|');
                 }
             }
             Set(countPath + "/FieldNum", head.Length.ToString());

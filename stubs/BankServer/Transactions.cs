@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace BankServer
@@ -30,6 +31,7 @@ namespace BankServer
                 case "CQLT03": return QueryLedgerGroups(req);
                 case "CMLA01": return ReplaceLedgerGroups(req);
                 case "CMLT01": return SaveBatchSetup(req);
+                case "CQLT01": return QueryBatchSetups(req);
                 default: return Reply.Fail("9999", "不支持的交易码：" + code);
             }
         }
@@ -287,6 +289,17 @@ namespace BankServer
 
         #region 批量导入设置
 
+        private static readonly string[] BatchSetupFields = { "CorpNo", "TransCode", "LoadFlag", "LoadRow", "FormatType", "Parse", "Parameter" };
+
+        private Reply QueryBatchSetups(Request req)
+        {
+            string corpNo = req.Get("/ap/CorpNo");
+            List<string[]> records = BatchSetups.Where(r => Field(r, "CorpNo") == corpNo)
+                .Select(r => BatchSetupFields.Select(f => Field(r, f)).ToArray()).ToList();
+            Reply reply = records.Count == 0 ? Reply.Fail("1028", "无相关记录") : Reply.Ok("交易成功");
+            return reply.Rows("/ap/Cmp", "/ap/Cmp", BatchSetupFields, records);
+        }
+
         private Reply SaveBatchSetup(Request req)
         {
             Dictionary<string, string> setup = new Dictionary<string, string>();
@@ -303,6 +316,8 @@ namespace BankServer
             }
             BatchSetups.RemoveAll(r => r["TransCode"] == setup["TransCode"] && r["LoadFlag"] == setup["LoadFlag"]);
             BatchSetups.Add(setup);
+            File.WriteAllLines(_BatchSetupFile, new[] { "# the stand-in bank server's batch-import setups (not real data), for CQLT01, written back by CMLT01", string.Join("\t", BatchSetupFields) }
+                .Concat(BatchSetups.Select(r => string.Join("\t", BatchSetupFields.Select(f => Field(r, f))))));
             return Reply.Ok("批量导入设置成功");
         }
 

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -59,11 +60,20 @@ namespace SysSetting.Tests
                     Assert.Equal(new[] { "RecAcc", "2", "5", "18" }, Rows(form)[1]);
 
                     Click(form, "btnSubmit");
-                    Assert.Equal("CMLT01", h.Server.Received.Single());
-                    var setup = h.Server.BatchSetups.Single();
-                    Assert.Equal(new[] { "CMBP01", "1", "2", "1", "," },
-                        new[] { setup["TransCode"], setup["LoadFlag"], setup["LoadRow"], setup["FormatType"], setup["Parse"] });
+                    Assert.Equal(new[] { "CQLT01", "CMLT01" }, h.Server.Received);
+                    var setup = h.Server.BatchSetups.Single(r => r["TransCode"] == "CMBP01");
+                    Assert.Equal(new[] { "3100012345", "1", "2", "1", "," },
+                        new[] { setup["CorpNo"], setup["LoadFlag"], setup["LoadRow"], setup["FormatType"], setup["Parse"] });
                     Assert.Equal("PayAcc|1|20|2|22|RecAcc|2|20|5|18|Amount|3|15|4|16|Summary|4|30|3|32|", setup["Parameter"]);
+
+                    // The server, started again, still has it.
+                    Assert.Equal(setup["Parameter"], new BankServer.BankServer(Path.Combine(h.DataDir, "Server")).BatchSetups.Single(r => r["TransCode"] == "CMBP01")["Parameter"]);
+
+                    // Opened again, the screen shows the saved setup from the server.
+                    form.Close();
+                    form = Open<FrmBatchSetInfo>("批量导入设置");
+                    Query(form, "CMBP01");
+                    Assert.Equal(new[] { "RecAcc", "2", "5", "18" }, Rows(form)[1]);
                 });
             }
         }
@@ -82,6 +92,21 @@ namespace SysSetting.Tests
                     Query(form, "CMBP01");
                     Assert.Equal(new[] { false, true }, new[] { Get<CheckBox>(form, "chkFFS").Checked, Get<CheckBox>(form, "chkMFS").Checked });
                     Assert.Equal(4, Rows(form).Length);
+                });
+            }
+        }
+
+        [Fact]
+        public void WithoutTheServerTheScreenOpensWithNoSetup()
+        {
+            using (UiHarness h = new UiHarness())
+            {
+                h.Server.Stop();
+                Run(() =>
+                {
+                    FrmBatchSetInfo form = Open<FrmBatchSetInfo>("批量导入设置");
+                    Query(form, "CMBP01");
+                    Assert.Empty(Rows(form));
                 });
             }
         }
