@@ -62,8 +62,9 @@ namespace SysSetting
                 LocaleFramework.Strings[locale.GetFieldByNames("Key", i)] = locale.GetFieldByNames("Text", i);
             }
 
-            pool.SetDatabyKey("AcctAuthObj", Load(new csAccountQuery(), "AccInfo.acc"));
-            pool.SetDatabyKey("AcctObj", Load(new csAccountQuery(), "AccInfo.acc"));
+            csAccountQuery accounts = Load(new csAccountQuery(), "AccInfo.acc");
+            pool.SetDatabyKey("AcctAuthObj", accounts);
+            pool.SetDatabyKey("AcctObj", accounts);
             pool.SetDatabyKey("AcctGroupObj", Load(new csAccountQuery(), "AccGroup.acc"));
             pool.SetDatabyKey("AGroupObj", File.Exists(pubDataPath.DataPath + "AGroup.txt") ? Load(new csDataImport(), "AGroup.txt") : null);
             pool.SetDatabyKey("AccTmpGrpObj", null);

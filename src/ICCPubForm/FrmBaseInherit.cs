@@ -128,7 +128,7 @@ namespace ICCPubForm
                 return false;
             }
             bool ok = SendRecv();
-            if (ok && OperXmlObj.getXmlNodeText("/ap/Cmp/FieldNum") != OperXml.ErrorText)
+            if (ok)
             {
                 CommClient.LoadRows(OperXmlObj, CsDataImportObj);
             }

@@ -62,7 +62,7 @@ namespace MenuClass
             csDataImport setups = new csDataImport();
             string error;
             CommClient.MakeHead(xml, "CQLT01");
-            if (CommClient.SendRecv(xml, out error) && xml.getXmlNodeText("/ap/Cmp/FieldNum") != OperXml.ErrorText)
+            if (CommClient.SendRecv(xml, out error))
             {
                 CommClient.LoadRows(xml, setups);
             }

@@ -33,10 +33,15 @@ namespace OperClass
         }
 
         /// <summary>
-        /// 把应答中带表头的记录（/ap/Cmp 下的 FieldNum、RecordNum、RespPrvData）装入 target
+        /// 把应答中带表头的记录（/ap/Cmp 下的 FieldNum、RecordNum、RespPrvData）装入 target；
+        /// 应答不带记录时 target 不变
         /// </summary>
         public static void LoadRows(OperXml xml, csDataImport target)
         {
+            if (xml.getXmlNodeText("/ap/Cmp/FieldNum") == OperXml.ErrorText)
+            {
+                return;
+            }
             target.LoadIncludeHeadString(xml.getXmlNodeText("/ap/Cmp/RespPrvData"),
                 int.Parse(xml.getXmlNodeText("/ap/Cmp/FieldNum")), int.Parse(xml.getXmlNodeText("/ap/Cmp/RecordNum")) + 1);
         }
