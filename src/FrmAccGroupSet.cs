@@ -129,7 +129,7 @@ namespace SysSetting
 			        iGpNo = Convert.ToInt32(AccGrp.GetFieldByName("GroupNo"));
 			        if (iGpNo > CurrentMaxNo) CurrentMaxNo = iGpNo;
 			        // Combo entries use the form "GroupNo-GroupName", for example "1001-Payroll".
-			        // Other handlers split on '-' to get the number and the name back.
+			        // Other handlers split at the first '-' to get the number and the name back.
 			        s = iGpNo.ToString() + "-" + AccGrp.GetFieldByName("GroupName");
 			        
 			        // One entry per group, even though each group has many account rows.
@@ -319,7 +319,7 @@ namespace SysSetting
                     int num = 0;
                     for (int i = 0; i < cmbGroup.Items.Count; i++)
                     {
-                        string sName = cmbGroup.Items[i].ToString().Split('-')[1];
+                        string sName = cmbGroup.Items[i].ToString().Split(new char[] { '-' }, 2)[1];
                         if (sName.Trim() == AcctGroupName.Trim())
                         {
                             PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, 0);
@@ -356,7 +356,7 @@ namespace SysSetting
                     balloon("提示", LocaleFramework.GetString("@SelectOneGroupToDelete"), cmbGroup);
                     return;
                 }
-                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split('-');
+                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 string No = strArray[0];
                 string name = strArray[1];
 
@@ -378,7 +378,7 @@ namespace SysSetting
                 int index;
                 do
                 {
-                    index = AccGrp.getIndexByFilterStr("GroupNo = '" + No + "' and GroupName = '" + name + "'");
+                    index = AccGrp.getIndexByFilterStr("GroupNo = '" + No + "' and GroupName = '" + name.Replace("'", "''") + "'");
                     if (AccGrp.getSpecialAcctList("AccNo='" + AccGrp.GetFieldByNames("AccNo", index) + "'").Count > 1)
                     {
                         AccGrp.Delete(index);
@@ -389,7 +389,7 @@ namespace SysSetting
                         AccGrp.SetFieldByNames("GroupName", "未分组账户", index);
                     }
                 }
-                while (AccGrp.dtIccData.Select("GroupNo = '" + No + "' and GroupName = '" + name + "'").Length > 0);
+                while (AccGrp.dtIccData.Select("GroupNo = '" + No + "' and GroupName = '" + name.Replace("'", "''") + "'").Length > 0);
 
                 isModify = true;
                 // The entry is removed by text, so it must match the "No-Name" format exactly.
@@ -419,7 +419,7 @@ namespace SysSetting
             {
                 string AcctGroupNo, AcctGroupName, AcctNo;
                 string[] strArray = null;
-                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split('-');
+                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 AcctGroupNo = strArray[0];
                 AcctGroupName = strArray[1];
                 // Accounts cannot be added to group 1000 this way. They return there only when
@@ -525,7 +525,7 @@ namespace SysSetting
             {
                 string AcctGroupNo, AcctGroupName, AcctNo;
                 string[] strArray = null;
-                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split('-');
+                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 AcctGroupNo = strArray[0];
                 AcctGroupName = strArray[1];
                 if (AcctGroupNo == "1000")
@@ -557,7 +557,7 @@ namespace SysSetting
 
                         // The match uses number, name and account, so only this group's row for
                         // the account is touched.
-                        int index = AccGrp.getIndexByFilterStr("GroupNo = '" + AcctGroupNo + "' AND GroupName = '" + AcctGroupName + "' AND AccNo='" + sAcctNo + "'");
+                        int index = AccGrp.getIndexByFilterStr("GroupNo = '" + AcctGroupNo + "' AND GroupName = '" + AcctGroupName.Replace("'", "''") + "' AND AccNo='" + sAcctNo + "'");
                         if (AccGrp.getSpecialAcctList("AccNo='" + sAcctNo + "'").Count > 1)
                         {
                             AccGrp.Delete(index);
@@ -622,13 +622,13 @@ namespace SysSetting
                 {
                     return;
                 }
-                string[] GroupStrArray = sText.Split('-');
+                string[] GroupStrArray = sText.Split(new char[] { '-' }, 2);
                 string GroupNo = GroupStrArray[0];
                 string GroupName = GroupStrArray[1];
                 lvGroup.Items.Clear();
                 // A null result is treated as a failure and reported, while an empty collection
                 // simply gives an empty list.
-                StringCollection sAcctList = AccGrp.getSpecialAcctList("GroupNo='" + GroupNo + "' AND GroupName='" + GroupName + "'");
+                StringCollection sAcctList = AccGrp.getSpecialAcctList("GroupNo='" + GroupNo + "' AND GroupName='" + GroupName.Replace("'", "''") + "'");
                 if (sAcctList != null)
                 {
                     if (sAcctList.Count > 0)
@@ -649,6 +649,7 @@ namespace SysSetting
             }
             catch (System.Exception)
             {
+                PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToGetAccountsOfGroup"), pubDlgInfo.mt_Information, 0);
             }
         }
 
@@ -666,7 +667,7 @@ namespace SysSetting
 
             try
             {
-                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split('-');
+                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 string No = strArray[0];
                 string name = strArray[1];
 
@@ -679,7 +680,7 @@ namespace SysSetting
                 {
                     for (int i = 0; i < cmbGroup.Items.Count; i++)
                     {
-                        string sName = cmbGroup.Items[i].ToString().Split('-')[1];
+                        string sName = cmbGroup.Items[i].ToString().Split(new char[] { '-' }, 2)[1];
                         if (sName.Trim() == AcctGroupName.Trim())
                         {
                             PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, 0);
@@ -696,10 +697,10 @@ namespace SysSetting
                     int index;
                     do
                     {
-                        index = AccGrp.getIndexByFilterStr("GroupNo = '" + No + "' and GroupName = '" + name + "'");
+                        index = AccGrp.getIndexByFilterStr("GroupNo = '" + No + "' and GroupName = '" + name.Replace("'", "''") + "'");
                         AccGrp.SetFieldByNames("GroupName", AcctGroupName, index);
                     }
-                    while (AccGrp.dtIccData.Select("GroupNo = '" + No + "' and GroupName = '" + name + "'").Length > 0);
+                    while (AccGrp.dtIccData.Select("GroupNo = '" + No + "' and GroupName = '" + name.Replace("'", "''") + "'").Length > 0);
                     cmbGroup.Items[cmbGroup.SelectedIndex] = No + "-" + AcctGroupName;
                 }
                 AcctGroupName = "";

@@ -133,14 +133,13 @@ namespace SysSetting
                     }
                     LoadUnGroupAndProv();
                     // cmbGroup is Sorted, so index 0 is the first entry in sort order, not the
-                    // first one added. This throws if AccGrp holds no rows, and the catch below
-                    // swallows it.
+                    // first one added.
                     this.cmbGroup.SelectedIndex = 0;
                 } 
                 this.comboBoxEx1.SelectedIndex = 0;
              
             }
-            catch (Exception ex) { ex.ToString(); }
+            catch (Exception ex) { this.PubDialog.ShowDlgForm("初始化账户数据发生异常！" + ex.Message, pubDlgInfo.mt_Information); }
         }
 
         /// <summary>
@@ -163,6 +162,9 @@ namespace SysSetting
                         if (!GetGroupData(AcctGroupNo.GetFieldByName("GroupNo"), AcctGroupNo.GetFieldByName("GroupName")))
                         {
                             this.PubDialog.ShowDlgForm("取组数据出错", pubDlgInfo.mt_Information);
+                            // Its members are unknown, so the save must not take the group as deleted.
+                            this.AcctGroupNo.Delete(this.AcctGroupNo.iCurRecordNo);
+                            continue;
                         }
                         this.AcctGroupNo.MoveNext();
                     }
@@ -241,8 +243,7 @@ namespace SysSetting
         /// <summary>
         /// Reads one group's members from the back end (C208) and appends them to AccGrp. Only
         /// Prov, AccNo and Cur come back, so AccName and AccType are filled in later by
-        /// CompareAcct. Returns false only on an exception. A failed SendRecv still returns true
-        /// and adds nothing.
+        /// CompareAcct. Returns false on a failed SendRecv or an exception, adding nothing.
         /// </summary>
         private bool GetGroupData(string GroupNo, string GroupName) 
         {
@@ -281,8 +282,9 @@ namespace SysSetting
                         this.AccGrp.SetFieldByName("GroupName", GroupName);
                         AccList.MoveNext();
                     }
+                    return true;
                 }
-                return true;
+                return false;
             }
             catch (Exception e)
             {
@@ -369,10 +371,9 @@ namespace SysSetting
             foreach (String acctGroupIndex in AcctGroup) 
             {
                 string tmp = acctGroupIndex;
-                // Group names must not contain '-'. Anything after a second '-' is lost in this
-                // split.
-                string group = tmp.Split('-')[0];//账户组编号
-                string Name = tmp.Split('-')[1];//账户组名称
+                // Split at the first '-', so a name may hold '-' itself.
+                string group = tmp.Split(new char[] { '-' }, 2)[0];//账户组编号
+                string Name = tmp.Split(new char[] { '-' }, 2)[1];//账户组名称
                 
                 if (this.AccGrp.select(ref ctmpData, true, "GroupNo='" + group + "'",
                     "", new String[] { "Prov", "AccNo", "Cur" }))
@@ -475,6 +476,7 @@ namespace SysSetting
                             // After a successful save the edited rows are kept for the next time
                             // the form opens; see Init.
                             this.DataPoolObj.SetDatabyKey("AccTmpGrpObj", this.AccGrp);                      
+                            this.DataPoolObj.SetDatabyKey("AGroupObj", this.AcctGroupNo);
                         
                         }
                     }
@@ -564,7 +566,7 @@ namespace SysSetting
                 string[] TmpStrs = null;
                 // Throws while nothing is selected. The catch below shows the message.
                 string GroupNoStr = cmbGroup.Items[cmbGroup.SelectedIndex].ToString();
-                TmpStrs = GroupNoStr.Split('-');//新格式
+                TmpStrs = GroupNoStr.Split(new char[] { '-' }, 2);//新格式
                 string AcctGroupNo = TmpStrs[0];
                 string GroupName = TmpStrs[1];
                 // Group 1000 is filled only by moving accounts out, never by moving them in.
@@ -619,9 +621,8 @@ namespace SysSetting
                         // group, so a new row is added rather than an existing one changed.
                         if (this.AccGrp.getSpecialAcctList(" AccNo='" + Acct + "'").Count > 1)//将所有取到的已经在组中的帐加至账户组中
                         {
-                            // idex can be -1 here when the account has no row in the target group
-                            // yet. GetFieldByNames then reads with that index.
-                            idex = this.AccGrp.getIndexByFilterStr("GroupNo = '" + AcctGroupNo + "' AND GroupName = '" + GroupName + "'" + "AND AccNo='" + Acct + "'");
+                            // idex is the account's first row, whose OptLevel the new row copies.
+                            idex = this.AccGrp.getIndexByFilterStr("AccNo='" + Acct + "'");
                             this.AccGrp.Insert();
                             this.AccGrp.SetFieldByName("CorpNo", this.ClientInfo.GetFieldByName("CorpNo"));
                             this.AccGrp.SetFieldByName("GroupNo", AcctGroupNo);
@@ -698,7 +699,7 @@ namespace SysSetting
                 string GroupName = "";
                 string[] TmpStrs = null;
                 string GroupNoStr = cmbGroup.Items[this.cmbGroup.SelectedIndex].ToString();
-                TmpStrs = GroupNoStr.Split('-');//新格式
+                TmpStrs = GroupNoStr.Split(new char[] { '-' }, 2);//新格式
                 AcctGroupNo = TmpStrs[0];
                 GroupName = TmpStrs[1];
                 if (AcctGroupNo == "1000")
@@ -831,7 +832,7 @@ namespace SysSetting
                 string[] TmpStrs = null;
                 string GroupNoStr = cmbGroup.Items[this.cmbGroup.SelectedIndex].ToString();
              
-                TmpStrs = GroupNoStr.Split('-');//新格式
+                TmpStrs = GroupNoStr.Split(new char[] { '-' }, 2);//新格式
                 AcctGroupNoStr = TmpStrs[0];
                 GroupName = TmpStrs[1];
                 // Group 1000 is found by name here, but by number in the move handlers.
@@ -912,7 +913,7 @@ namespace SysSetting
                     MenuClass.FormMainInfo frminfo = MenuClass.FormMainInfo.Instance;
                     FrmAddGroupSeldarel FrmAdd = new FrmAddGroupSeldarel(this);
                     FrmAdd.Text = "修改组名"; //和新建组中比较，唯一区别
-                    string[] TmpStr = this.cmbGroup.Text.Split('-');
+                    string[] TmpStr = this.cmbGroup.Text.Split(new char[] { '-' }, 2);
                     FrmAdd.tbXAcctGrpNo.Text = TmpStr[0];
                     FrmAdd.txtCode.Text = TmpStr[1];
                     FrmAdd.tbXAcctGrpNo.Enabled = false;
@@ -935,7 +936,7 @@ namespace SysSetting
                         string GroupName;
                         string[] TmpStrs = null;
                         string GroupNoStr = this.cmbGroup.Text.ToString();
-                        TmpStrs = GroupNoStr.Split('-');//新格式
+                        TmpStrs = GroupNoStr.Split(new char[] { '-' }, 2);//新格式
                         AcctGroupNo = TmpStrs[0];
                         GroupName = TmpStrs[1];
                         // Checked only after the dialog has closed, so for group 1000 the dialog
@@ -1029,7 +1030,7 @@ namespace SysSetting
                 string[] TmpStrs = null;
                 string AcctGroupNo;
                 string GroupName;
-                TmpStrs = sText.Split('-');//新格式
+                TmpStrs = sText.Split(new char[] { '-' }, 2);//新格式
                 AcctGroupNo = TmpStrs[0];
                 GroupName = TmpStrs[1];
 
@@ -1057,8 +1058,9 @@ namespace SysSetting
                 // The members just loaded decide which accounts count as "not in this group".
                 FillUnGroup(GrpList);
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                this.PubDialog.ShowDlgForm("取组成员发生异常！" + ex.Message, pubDlgInfo.mt_Information);
             }      
         }
         /// <summary>
@@ -1108,8 +1110,8 @@ namespace SysSetting
 
             //添加treeview的设置
             treeView1.Nodes.Clear(); //省行节点
-            // Throws if saProv is null, that is, if the province select failed. The caller's empty
-            // catch hides it.
+            // Throws if saProv is null, that is, if the province select failed. The caller reports
+            // it.
             for (int i = 0; i < saProv.Length; i++)
             {
                 TreeNode provNode = new TreeNode(saProv[i]);

@@ -239,12 +239,9 @@ namespace SysSetting
                 // key before use. The key "1" means strict control.
                 ControlFlag = base.DictObj.GetSubID(120, Convert.ToString(ucShowCheckConfig.dgvSimeple.Rows[i].Cells[8].Value));
 
-                // One CheckConfigInfo instance is reused across selections. Each call overwrites
-                // every field it reads, so values from an earlier row do not leak into this one.
-                if (checkConfig == null)
-                {
-                    checkConfig = new CheckConfigInfo();
-                }
+                // A new CheckConfigInfo each call: the grid carries no audit weight, limit count or
+                // lowest operator level, so none may be left over from an earlier add or modify.
+                checkConfig = new CheckConfigInfo();
 
                 // Parse throws on an empty or non-numeric cell. Rows added by this form always
                 // hold formatted numbers, so the selected row is expected to parse.

@@ -434,9 +434,8 @@ namespace SysSetting
                     PubDialog.ShowDlgForm("请选择需要修改的组别", pubDlgInfo.mt_Information, "", 0);
                     return;
                 }
-                // Any group text containing "1000" is refused, protecting the default group's
-                // name.
-                if (cmbGroup.Text.Contains("1000"))
+                // Group 1000 is refused, protecting the default group's name.
+                if (cmbGroup.Text.StartsWith("1000-"))
                 {
                     PubDialog.ShowDlgForm("不能修改未分组账簿名", pubDlgInfo.mt_Information, "", 0);
                     return;
@@ -449,9 +448,9 @@ namespace SysSetting
                 {
                     return;
                 }
-                // Combo entries are "GroupNo-GroupName". With no '-' in the text, index 1 does not
-                // exist and the catch reports it.
-                string[] NoAName = cmbGroup.Text.Split('-');
+                // Combo entries are "GroupNo-GroupName", split at the first '-'. With no '-' in the
+                // text, index 1 does not exist and the catch reports it.
+                string[] NoAName = cmbGroup.Text.Split(new char[] { '-' }, 2);
                 string GroupNo = NoAName[0];
                 string GroupName = NoAName[1];
                 // All rows of the group are renamed so the group stays one entry when the combo is
@@ -486,7 +485,7 @@ namespace SysSetting
                 {
                     return;
                 }
-                string[] NoAName = cmbGroup.Text.Split('-');
+                string[] NoAName = cmbGroup.Text.Split(new char[] { '-' }, 2);
                 string GroupNo = NoAName[0];
                 string GroupName = NoAName[1];
                 if (GroupNo == "1000" && GroupName == "未分组账簿")
@@ -526,7 +525,7 @@ namespace SysSetting
             string temp = cmbGroup.Text;
             string GroupNo;
             string GroupName;
-            string[] arNoAName = temp.Split('-');
+            string[] arNoAName = temp.Split(new char[] { '-' }, 2);
             GroupNo = arNoAName[0];
             GroupName = arNoAName[1];
             csDataImport logTmp = new csDataImport();
@@ -554,7 +553,7 @@ namespace SysSetting
             }
             try
             {
-                string[] arNoAName = cmbGroup.Text.Split('-');
+                string[] arNoAName = cmbGroup.Text.Split(new char[] { '-' }, 2);
                 string GroupNo = arNoAName[0];
                 string GroupName = arNoAName[1];
                 if (lvUnGroup.CheckedIndices.Count > 0)
@@ -648,8 +647,9 @@ namespace SysSetting
 
         private void cmbDbAcct_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Changing the account clears all lists, so no grouping is edited or saved against a
-            // different account.
+            // Changing the account clears all lists, and the save waits for the next query, so no
+            // grouping is edited or saved against a different account.
+            btnSave.Enabled = false;
             lvUnGroup.Items.Clear();
             listGroup.Items.Clear();
             cmbGroup.Items.Clear();

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CLNewStrQuery;
+using OperClass;
 using pubField;
 using Xunit;
 using static SysSetting.Tests.AccGroupSetTests;
@@ -110,10 +112,10 @@ namespace SysSetting.Tests
                     Answer(f =>
                     {
                         Assert.False(Get<TextBox>(f, "tbXAcctGrpNo").Enabled);
-                        Group("2001", "集团总部")(f);
+                        Group("2001", "集团-总部")(f);
                     });
                     Click(form, "btnModifyGroup");
-                    Assert.Equal("2001-集团总部", groups.Text);
+                    Assert.Equal("2001-集团-总部", groups.Text);
                     Check(form, "lvGroup", "6222044000000031");
                     Click(form, "btnMoveOut");
                     Assert.Equal(new[] { "6222020100000011", "6222031000000021" }, Items(form, "lvGroup"));
@@ -124,7 +126,7 @@ namespace SysSetting.Tests
                         Answer(Ok);
                         Click(form, "btnDelGroup");
                     }
-                    Assert.Equal(new[] { "1000-未分组账户", "2001-集团总部" }, groups.Items.Cast<string>());
+                    Assert.Equal(new[] { "1000-未分组账户", "2001-集团-总部" }, groups.Items.Cast<string>());
 
                     Answer(Ok, Ok);
                     Click(form, "btnSubmit");
@@ -133,7 +135,35 @@ namespace SysSetting.Tests
                     Assert.Empty(Members(h, "2002"));
                     Assert.Empty(Members(h, "2003"));
                     Assert.Equal(new[] { "6222020100000011", "6222031000000021" }, Members(h, "2001"));
-                    Assert.Equal("集团总部", h.Server.AccountGroups.First(r => r["GroupNo"] == "2001")["GroupName"]);
+                    Assert.Equal("集团-总部", h.Server.AccountGroups.First(r => r["GroupNo"] == "2001")["GroupName"]);
+                });
+            }
+        }
+
+        [Fact]
+        public void AGroupWhoseMembersCouldNotBeReadIsNotDeletedOnSave()
+        {
+            using (UiHarness h = new UiHarness("AppVersion=ConstructionAccount"))
+            {
+                Run(() =>
+                {
+                    h.Server.Stop();
+                    FrmAccGroupSetSeldarel form = Open<FrmAccGroupSetSeldarel>("账户组设置");
+                    Assert.Equal("取组数据出错", LastSeen);
+                    h.Server.Start(new Uri(CommClient.ServerUrl).Port);
+
+                    // Saved twice: as opened, and again after reopening from the saved rows.
+                    foreach (string group in new[] { "3001", "3002" })
+                    {
+                        Answer(Group(group, "备用户"), Ok, Ok);
+                        Click(form, "btnAddGroup");
+                        Click(form, "btnSubmit");
+                        Assert.Equal("提交成功！", LastSeen);
+                        form.Close();
+                        form = Open<FrmAccGroupSetSeldarel>("账户组设置");
+                    }
+                    Assert.DoesNotContain("C211", h.Server.Received);
+                    Assert.Equal(3, Members(h, "2001").Length);
                 });
             }
         }

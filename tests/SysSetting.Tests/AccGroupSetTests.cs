@@ -119,9 +119,9 @@ namespace SysSetting.Tests
                     // A new, still empty group can be renamed and deleted.
                     Answer(Name("临时"));
                     Click(form, "btnAddGroup");
-                    Answer(Name("临时二"));
+                    Answer(Name("临时-二"));
                     Click(form, "btnModifyGroup");
-                    Assert.Equal("1002-临时二", groups.Text);
+                    Assert.Equal("1002-临时-二", groups.Text);
                     Answer(Ok);
                     Click(form, "btnDelGroup");
                     Assert.Equal(new[] { "1000-未分组账户", "1001-结算户" }, groups.Items.Cast<string>());

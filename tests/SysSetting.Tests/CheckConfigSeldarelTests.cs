@@ -60,6 +60,8 @@ namespace SysSetting.Tests
                     Assert.Equal("删除复核设置成功", LastSeen);
                     Assert.Equal(1, grid.Rows.Count);
                     Assert.Equal(new[] { "80000.00" }, h.Server.CheckRules.Select(r => r["Amt"]));
+                    // The delete carries none of the weights of the row modified before it.
+                    Assert.Contains("<AuditWeight>0</AuditWeight>", h.Server.ReceivedXml.Last());
                     Assert.Equal(new[] { "C307", "C306", "C306", "C307", "C309", "C310" }, h.Server.Received);
                 });
             }

@@ -104,9 +104,9 @@ namespace SysSetting.Tests
                     Click(form, "btnAdd");
                     CheckLedgers(form, "lvUnGroup", "2101", "210101");
                     Click(form, "btnMoveAdd");
-                    Answer(Name("上海工资"));
+                    Answer(Name("上海-工资"));
                     Click(form, "btnEdit");
-                    Assert.Equal("1001-上海工资", groups.Text);
+                    Assert.Equal("1001-上海-工资", groups.Text);
                     Assert.Equal(2, Get<ListView>(form, "listGroup").Items.Count);
 
                     groups.SelectedIndex = 0;
@@ -136,14 +136,13 @@ namespace SysSetting.Tests
                     Pick(form, "6222020100000011");
                     Click(form, "btnSubmit");
                     Pick(form, "6222020100000012");
-                    Answer(Ok, Ok);
-                    Click(form, "btnSave");
-                    Assert.Contains("<TotalCount>0</TotalCount>", h.Server.ReceivedXml.Last());
-                    Assert.Empty(h.Server.LedgerGroups);
+                    // Nothing is saved for the new account before it is queried.
+                    Assert.False(Get<Button>(form, "btnSave").Enabled);
 
                     Pick(form, "6222020100000011");
                     Click(form, "btnSubmit");
                     Assert.Equal(4, Get<ListView>(form, "lvUnGroup").Items.Count);
+                    Assert.True(Get<Button>(form, "btnSave").Enabled);
                 });
             }
         }
