@@ -490,7 +490,7 @@ namespace SysSetting
         /// </summary>
         private void Updata(string AcctGroupNo, string OldGroupName, string AcctStr)
         {
-            string AcctNo = AccGrp.GetSubItem(AcctStr, csAccountQuery.dataID.en_AcctNo);
+            string AcctNo = AccGrp.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo);
 
             int index = AccGrp.getIndexByFilterStr(" AccNo='" + AcctNo + "'");
             if (AccGrp.GetFieldByNames("GroupNo", index).Trim() == "1000")
@@ -507,11 +507,11 @@ namespace SysSetting
                 // index still points at the account's existing row, which is why OptLevel is
                 // copied from that row.
                 AccGrp.SetFieldByName("OptLevel", AccGrp.GetFieldByNames("OptLevel", index));
-                AccGrp.SetFieldByName("Prov", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.en_Prov));
-                AccGrp.SetFieldByName("AccNo", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.en_AcctNo));
-                AccGrp.SetFieldByName("Cur", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.en_Cur));
-                AccGrp.SetFieldByName("AccName", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.en_AcctName));
-                AccGrp.SetFieldByName("AccType", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.en_Type));
+                AccGrp.SetFieldByName("Prov", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
+                AccGrp.SetFieldByName("AccNo", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
+                AccGrp.SetFieldByName("Cur", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
+                AccGrp.SetFieldByName("AccName", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
+                AccGrp.SetFieldByName("AccType", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
             }
         }
 
@@ -553,7 +553,7 @@ namespace SysSetting
 
 
                         AcctNo = checkedLVItem.SubItems[0].Text;
-                        string sAcctNo = AcctOcj.GetSubItem(AcctNo, csAccountQuery.dataID.en_AcctNo);
+                        string sAcctNo = AcctOcj.GetSubItem(AcctNo, csAccountQuery.dataID.AcctNo);
 
                         // The match uses number, name and account, so only this group's row for
                         // the account is touched.
@@ -739,7 +739,7 @@ namespace SysSetting
                 treeView1.Nodes.Add(ProRoot);
                 foreach (string Acct in AllAcct)
                 {
-                    if (AccGrp.GetAccSubItem(Acct, csAccountQuery.dataID.en_Prov) == saProv[i])
+                    if (AccGrp.GetAccSubItem(Acct, csAccountQuery.dataID.Prov) == saProv[i])
                     {
                         if (StrCol.Contains(Acct)) continue;
                         TreeNode AcctNode = new TreeNode(Acct);

@@ -107,7 +107,7 @@ namespace SysSetting
                 }
                 if (AcctDataImportTemp == null) return;
                 string Prov = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Prov);
-                string AccNo = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.AccNo);
+                string AccNo = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.AcctNo);
                 string Cul = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Cur);
                 // If the group query returned no field layout, the layout is loaded from the
                 // CQLT03 interface so Insert below has the columns to fill.
@@ -192,7 +192,7 @@ namespace SysSetting
             // account, so every package targets that one settlement account.
             base.MakePackage();
             OperXmlObj.updateXmlNode("/ap/CCTransCode", TransCode);
-            OperXmlObj.updateXmlNode("/ap/Cmp/DbAccNo", Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.AccNo));
+            OperXmlObj.updateXmlNode("/ap/Cmp/DbAccNo", Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.AcctNo));
             OperXmlObj.updateXmlNode("/ap/Cmp/DbProv", Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Prov));
             OperXmlObj.updateXmlNode("/ap/Cmp/DbCur", Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Cur));
             return true;

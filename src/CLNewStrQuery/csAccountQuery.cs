@@ -12,15 +12,11 @@ namespace CLNewStrQuery
     public class csAccountQuery : csDataImport
     {
         /// <summary>
-        /// 账户显示串中的各项；同一项的几个名字取同一个值
+        /// 账户显示串中的各项
         /// </summary>
         public enum dataID
         {
-            en_AcctNo = 0, AcctNo = 0, AccNo = 0,
-            en_Prov = 1, Prov = 1,
-            en_Cur = 2, Cur = 2,
-            en_AcctName = 3, AcctName = 3,
-            en_Type = 4, AcctType = 4
+            AcctNo, Prov, Cur, AcctName, AcctType
         }
 
         public int ProductId;
@@ -55,12 +51,12 @@ namespace CLNewStrQuery
             int open = acctDisplay.LastIndexOf('(');
             if (space < 0 || open < space || !acctDisplay.EndsWith(")"))
             {
-                return id == dataID.AccNo ? acctDisplay.Trim() : "";
+                return id == dataID.AcctNo ? acctDisplay.Trim() : "";
             }
             string[] codes = acctDisplay.Substring(open + 1, acctDisplay.Length - open - 2).Split(',');
             switch (id)
             {
-                case dataID.AccNo:
+                case dataID.AcctNo:
                     return acctDisplay.Substring(0, space);
                 case dataID.AcctName:
                     return acctDisplay.Substring(space + 1, open - space - 1).Trim();

@@ -168,7 +168,7 @@ namespace ICCPubForm
         public void SetTransAccountInfo(ContAccountTransInfo info, string acctDisplayText)
         {
             csAccountQuery account = new csAccountQuery();
-            info.AccNo = account.GetSubItem(acctDisplayText, csAccountQuery.dataID.AccNo);
+            info.AccNo = account.GetSubItem(acctDisplayText, csAccountQuery.dataID.AcctNo);
             info.Prov = account.GetSubItem(acctDisplayText, csAccountQuery.dataID.Prov);
             info.Cur = account.GetSubItem(acctDisplayText, csAccountQuery.dataID.Cur);
         }
