@@ -25,7 +25,7 @@ namespace SysSetting
     public class FrmAccGroupSet : FrmBaseInherit 
     {
         private csAccountQuery AccGrp = null;               //账户组
-        private csAccountQuery AcctOcj = null;              //账户
+        private csAccountQuery AcctAuthObj = null;              //账户
         private csDataImport cdProv = new csDataImport();             //账户省份
         private string[] saProv = null;
      
@@ -63,19 +63,19 @@ namespace SysSetting
                 base.Init(); 
                 //获得账户
 		        object oAccGrp = DataPoolObj.GetDatabyKey("AcctGroupObj");
-		        object oAcctOcj = DataPoolObj.GetDatabyKey("AcctAuthObj");
+		        object oAcctAuthObj = DataPoolObj.GetDatabyKey("AcctAuthObj");
 
 		        // Both objects must already be in the data pool. Without them the form stays empty
 		        // and no lists are built.
-		        if (oAccGrp == null || oAcctOcj == null)
+		        if (oAccGrp == null || oAcctAuthObj == null)
 		        {
 			        PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToInitAccounts"), pubDlgInfo.mt_Information, 0);
 			        return;
 		        }
                 AccGrp = (csAccountQuery)oAccGrp;
-                AcctOcj = (csAccountQuery)oAcctOcj;              	
+                AcctAuthObj = (csAccountQuery)oAcctAuthObj;              	
                 // CompareAcct must run before the combo index is set, because setting comboBoxEx1
-                // triggers FillUnGroup, which needs AccGrp, AcctOcj and saProv.
+                // triggers FillUnGroup, which needs AccGrp, AcctAuthObj and saProv.
                 CompareAcct();
 
                 // Index 0 means "未分组账户", the first filter mode used by FillUnGroup.
@@ -95,12 +95,12 @@ namespace SysSetting
 	        try
 	        {
 		        string s = "";
-		        AcctOcj.MoveFirst();
+		        AcctAuthObj.MoveFirst();
 		        string sAcctNo = "";
 
-		        while (!AcctOcj.IsEof())
+		        while (!AcctAuthObj.IsEof())
 		        {
-			        sAcctNo = AcctOcj.GetFieldByName("AccNo");
+			        sAcctNo = AcctAuthObj.GetFieldByName("AccNo");
 			           
 			        // An account that is absent from AccGrp is new to grouping and starts out
 			        // ungrouped.
@@ -110,15 +110,15 @@ namespace SysSetting
 				        AccGrp.SetFieldByName("CorpNo", ClientInfo.GetFieldByName("CorpNo"));
 				        AccGrp.SetFieldByName("GroupNo", "1000");
 				        AccGrp.SetFieldByName("GroupName", "未分组账户");
-				        AccGrp.SetFieldByName("OptLevel",AcctOcj.GetFieldByName("OptLevel"));
-				        AccGrp.SetFieldByName("Prov", AcctOcj.GetFieldByName("Prov"));
-				        AccGrp.SetFieldByName("AccNo", AcctOcj.GetFieldByName("AccNo"));
-				        AccGrp.SetFieldByName("Cur", AcctOcj.GetFieldByName("Cur"));
-				        AccGrp.SetFieldByName("AccName", AcctOcj.GetFieldByName("AccName"));
-				        AccGrp.SetFieldByName("AccType", AcctOcj.GetFieldByName("AccType"));
+				        AccGrp.SetFieldByName("OptLevel",AcctAuthObj.GetFieldByName("OptLevel"));
+				        AccGrp.SetFieldByName("Prov", AcctAuthObj.GetFieldByName("Prov"));
+				        AccGrp.SetFieldByName("AccNo", AcctAuthObj.GetFieldByName("AccNo"));
+				        AccGrp.SetFieldByName("Cur", AcctAuthObj.GetFieldByName("Cur"));
+				        AccGrp.SetFieldByName("AccName", AcctAuthObj.GetFieldByName("AccName"));
+				        AccGrp.SetFieldByName("AccType", AcctAuthObj.GetFieldByName("AccType"));
 			        }
 
-			        AcctOcj.MoveNext();
+			        AcctAuthObj.MoveNext();
 		        }
 
 		        AccGrp.MoveFirst();
@@ -253,11 +253,11 @@ namespace SysSetting
 	        return true;
         }
         //将节点栏转换成字符串
-        private StringCollection makeNodeList(string AcctNoStr)
+        private StringCollection makeNodeList(string GroupNoStr)
         {
 	        StringCollection NodeList = new StringCollection();
 	        csDataImport cd = new csDataImport();
-            if (AccGrp.select(ref cd, "GroupNo='" + AcctNoStr + "'"))
+            if (AccGrp.select(ref cd, "GroupNo='" + GroupNoStr + "'"))
             {
                 cd.MoveFirst();
                 while (!cd.IsEof())
@@ -488,7 +488,7 @@ namespace SysSetting
         /// row is reassigned. Otherwise a new row is added, which keeps the account in its existing
         /// groups as well.
         /// </summary>
-        private void Updata(string AcctGroupNo, string OldGroupName, string AcctStr)
+        private void Updata(string AcctGroupNo, string GroupName, string AcctStr)
         {
             string AcctNo = AccGrp.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo);
 
@@ -496,22 +496,22 @@ namespace SysSetting
             if (AccGrp.GetFieldByNames("GroupNo", index).Trim() == "1000")
             {
                 AccGrp.SetFieldByNames("GroupNo", AcctGroupNo, index);
-                AccGrp.SetFieldByNames("GroupName", OldGroupName, index);
+                AccGrp.SetFieldByNames("GroupName", GroupName, index);
             }
             else
             {
                 AccGrp.Insert();
                 AccGrp.SetFieldByName("CorpNo", ClientInfo.GetFieldByName("CorpNo"));
                 AccGrp.SetFieldByName("GroupNo", AcctGroupNo);
-                AccGrp.SetFieldByName("GroupName", OldGroupName);
+                AccGrp.SetFieldByName("GroupName", GroupName);
                 // index still points at the account's existing row, which is why OptLevel is
                 // copied from that row.
                 AccGrp.SetFieldByName("OptLevel", AccGrp.GetFieldByNames("OptLevel", index));
-                AccGrp.SetFieldByName("Prov", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
-                AccGrp.SetFieldByName("AccNo", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
-                AccGrp.SetFieldByName("Cur", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
-                AccGrp.SetFieldByName("AccName", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
-                AccGrp.SetFieldByName("AccType", AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
+                AccGrp.SetFieldByName("Prov", AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
+                AccGrp.SetFieldByName("AccNo", AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
+                AccGrp.SetFieldByName("Cur", AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
+                AccGrp.SetFieldByName("AccName", AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
+                AccGrp.SetFieldByName("AccType", AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
             }
         }
 
@@ -553,7 +553,7 @@ namespace SysSetting
 
 
                         AcctNo = checkedLVItem.SubItems[0].Text;
-                        string sAcctNo = AcctOcj.GetSubItem(AcctNo, csAccountQuery.dataID.AcctNo);
+                        string sAcctNo = AcctAuthObj.GetSubItem(AcctNo, csAccountQuery.dataID.AcctNo);
 
                         // The match uses number, name and account, so only this group's row for
                         // the account is touched.
@@ -721,7 +721,7 @@ namespace SysSetting
         private void FillUnGroup(string GroupNo)
         {
             StringCollection SelectAcct = new StringCollection();
-            StringCollection AllAcct = AcctOcj.getSpecialAcctList("1 = 1");
+            StringCollection AllAcct = AcctAuthObj.getSpecialAcctList("1 = 1");
             StringCollection StrCol;
             if (comboBoxEx1.SelectedIndex == 0)
                 StrCol = AccGrp.getSpecialAcctList("GroupNo <>'1000'");

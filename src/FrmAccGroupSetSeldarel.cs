@@ -63,7 +63,7 @@ namespace SysSetting
         /// <summary>
         /// Full account list. This is the source for account names, types and the province tree.
         /// </summary>
-        private CLNewStrQuery.csAccountQuery AcctOcj = null;//查询账户数据
+        private CLNewStrQuery.csAccountQuery AcctAuthObj = null;//查询账户数据
 
         /// <summary>
         /// Submit does nothing until an edit sets this flag.
@@ -100,7 +100,7 @@ namespace SysSetting
                     //收集从查询修改账户组备选项中的帐户组
                     this.AcctGroupNo = (csDataImport)this.DataPoolObj.GetDatabyKey("AGroupObj");
                 }
-                this.AcctOcj = (csAccountQuery)this.DataPoolObj.GetDatabyKey("AcctAuthObj");
+                this.AcctAuthObj = (csAccountQuery)this.DataPoolObj.GetDatabyKey("AcctAuthObj");
                 
                 this.AccGrp = new csAccountQuery();
                 this.AccGrp.ProductId = 1;
@@ -172,11 +172,11 @@ namespace SysSetting
             }
             #endregion
 
-            this.AcctOcj.MoveFirst(); //移动游标到开始位置
+            this.AcctAuthObj.MoveFirst(); //移动游标到开始位置
             string acctNo = "";
-            while (!this.AcctOcj.IsEof())
+            while (!this.AcctAuthObj.IsEof())
             {                
-                acctNo = this.AcctOcj.GetFieldByName("AccNo");
+                acctNo = this.AcctAuthObj.GetFieldByName("AccNo");
                 // If an account has no row in any group, it is added to group 1000. This makes
                 // sure every known account appears at least once.
                 if (this.AccGrp.getIndexByFilterStr("AccNo='" + acctNo + "'") < 0)
@@ -184,11 +184,11 @@ namespace SysSetting
                     this.AccGrp.Insert();
                     this.AccGrp.SetFieldByName("GroupNo", "1000");
                     this.AccGrp.SetFieldByName("GroupName", "未分组账户");
-                    this.AccGrp.SetFieldByName("Prov", this.AcctOcj.GetFieldByName("Prov"));
-                    this.AccGrp.SetFieldByName("AccNo", this.AcctOcj.GetFieldByName("AccNo"));
-                    this.AccGrp.SetFieldByName("Cur", this.AcctOcj.GetFieldByName("Cur"));
-                    this.AccGrp.SetFieldByName("AccName", this.AcctOcj.GetFieldByName("AccName"));
-                    this.AccGrp.SetFieldByName("AccType", this.AcctOcj.GetFieldByName("AccType"));
+                    this.AccGrp.SetFieldByName("Prov", this.AcctAuthObj.GetFieldByName("Prov"));
+                    this.AccGrp.SetFieldByName("AccNo", this.AcctAuthObj.GetFieldByName("AccNo"));
+                    this.AccGrp.SetFieldByName("Cur", this.AcctAuthObj.GetFieldByName("Cur"));
+                    this.AccGrp.SetFieldByName("AccName", this.AcctAuthObj.GetFieldByName("AccName"));
+                    this.AccGrp.SetFieldByName("AccType", this.AcctAuthObj.GetFieldByName("AccType"));
                 }
                 else
                 {
@@ -197,11 +197,11 @@ namespace SysSetting
                     int[] intIndex = this.AccGrp.getAllIndexByFilterStr("AccNo='" + acctNo + "'");
                     foreach (int index in intIndex)
                     {
-                        this.AccGrp.SetFieldByNames("AccName", this.AcctOcj.GetFieldByName("AccName"), index);
-                        this.AccGrp.SetFieldByNames("AccType", this.AcctOcj.GetFieldByName("AccType"), index);
+                        this.AccGrp.SetFieldByNames("AccName", this.AcctAuthObj.GetFieldByName("AccName"), index);
+                        this.AccGrp.SetFieldByNames("AccType", this.AcctAuthObj.GetFieldByName("AccType"), index);
                     }
                 }
-                this.AcctOcj.MoveNext();
+                this.AcctAuthObj.MoveNext();
             }
             string GroupNoName = "";            
             this.AccGrp.MoveFirst();
@@ -440,13 +440,13 @@ namespace SysSetting
         /// Returns the AccNo of every row in the given group. An empty collection means the select
         /// failed or the group has no rows.
         /// </summary>
-        private StringCollection makeNodeList(string AcctNoStr)
+        private StringCollection makeNodeList(string GroupNoStr)
         {
             StringCollection rt = new StringCollection();
 
             csDataImport ctmpData = new csDataImport();
 
-            if (this.AccGrp.select(ref ctmpData, "GroupNo='" + AcctNoStr + "'"))
+            if (this.AccGrp.select(ref ctmpData, "GroupNo='" + GroupNoStr + "'"))
             {
                 ctmpData.MoveFirst();
                 while (!ctmpData.IsEof())
@@ -532,7 +532,7 @@ namespace SysSetting
         /// <summary>
         /// 添加或修改账户组中的添加账户操作，由于首先查找账户组中的账户则不用判断是否已经存在，即在账户结果列表中没有此，如果没有则添加至账户组
         /// </summary>
-        private void Updata(string AcctGroupNo,string OldGroupName,string AcctStr) 
+        private void Updata(string AcctGroupNo,string GroupName,string AcctStr) 
         {
              string AcctNo = this.AccGrp.GetSubItem(AcctStr, 
                  csAccountQuery.dataID.AcctNo );
@@ -542,20 +542,20 @@ namespace SysSetting
              if (this.AccGrp.GetFieldByNames("GroupNo", idx).Trim() == "1000")
              {
                  this.AccGrp.SetFieldByNames("GroupNo", AcctGroupNo, idx);
-                 this.AccGrp.SetFieldByNames("GroupName", OldGroupName, idx);
+                 this.AccGrp.SetFieldByNames("GroupName", GroupName, idx);
              }
              else
              {
                  this.AccGrp.Insert();
                  this.AccGrp.SetFieldByName("CorpNo", this.ClientInfo.GetFieldByName("CorpNo"));
                  this.AccGrp.SetFieldByName("GroupNo", AcctGroupNo);
-                 this.AccGrp.SetFieldByName("GroupName", OldGroupName);
+                 this.AccGrp.SetFieldByName("GroupName", GroupName);
                  this.AccGrp.SetFieldByName("OptLevel", this.AccGrp.GetFieldByNames("OptLevel", idx));
-                 this.AccGrp.SetFieldByName("Prov", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
-                 this.AccGrp.SetFieldByName("AccNo", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
-                 this.AccGrp.SetFieldByName("Cur", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
-                 this.AccGrp.SetFieldByName("AccName", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
-                 this.AccGrp.SetFieldByName("AccType", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));                             	
+                 this.AccGrp.SetFieldByName("Prov", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
+                 this.AccGrp.SetFieldByName("AccNo", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
+                 this.AccGrp.SetFieldByName("Cur", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
+                 this.AccGrp.SetFieldByName("AccName", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
+                 this.AccGrp.SetFieldByName("AccType", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));                             	
              } 
         }
 
@@ -628,11 +628,11 @@ namespace SysSetting
                             this.AccGrp.SetFieldByName("GroupNo", AcctGroupNo);
                             this.AccGrp.SetFieldByName("GroupName", GroupName);
                             this.AccGrp.SetFieldByName("OptLevel", this.AccGrp.GetFieldByNames("OptLevel", idex));
-                            this.AccGrp.SetFieldByName("Prov", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
-                            this.AccGrp.SetFieldByName("AccNo", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
-                            this.AccGrp.SetFieldByName("Cur", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
-                            this.AccGrp.SetFieldByName("AccName", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
-                            this.AccGrp.SetFieldByName("AccType", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
+                            this.AccGrp.SetFieldByName("Prov", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
+                            this.AccGrp.SetFieldByName("AccNo", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
+                            this.AccGrp.SetFieldByName("Cur", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
+                            this.AccGrp.SetFieldByName("AccName", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
+                            this.AccGrp.SetFieldByName("AccType", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
                         }
                         else//添加至账户组
                         {
@@ -646,11 +646,11 @@ namespace SysSetting
                                 this.AccGrp.SetFieldByNames("CorpNo", this.ClientInfo.GetFieldByName("CorpNo"), idex);
                                 this.AccGrp.SetFieldByNames("GroupNo", AcctGroupNo, idex);
                                 this.AccGrp.SetFieldByNames("GroupName", GroupName, idex);
-                                this.AccGrp.SetFieldByNames("Prov", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov), idex);
-                                this.AccGrp.SetFieldByNames("AccNo", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo), idex);
-                                this.AccGrp.SetFieldByNames("Cur", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur), idex);
-                                this.AccGrp.SetFieldByNames("AccName", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName), idex);
-                                this.AccGrp.SetFieldByNames("AccType", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType), idex);
+                                this.AccGrp.SetFieldByNames("Prov", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov), idex);
+                                this.AccGrp.SetFieldByNames("AccNo", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo), idex);
+                                this.AccGrp.SetFieldByNames("Cur", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur), idex);
+                                this.AccGrp.SetFieldByNames("AccName", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName), idex);
+                                this.AccGrp.SetFieldByNames("AccType", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType), idex);
                             }
                             else
                             {
@@ -659,11 +659,11 @@ namespace SysSetting
                                 this.AccGrp.SetFieldByName("GroupNo", AcctGroupNo);
                                 this.AccGrp.SetFieldByName("GroupName", GroupName);
                                 this.AccGrp.SetFieldByName("OptLevel", this.AccGrp.GetFieldByNames("OptLevel", idex));
-                                this.AccGrp.SetFieldByName("Prov", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
-                                this.AccGrp.SetFieldByName("AccNo", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
-                                this.AccGrp.SetFieldByName("Cur", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
-                                this.AccGrp.SetFieldByName("AccName", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
-                                this.AccGrp.SetFieldByName("AccType", this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
+                                this.AccGrp.SetFieldByName("Prov", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Prov));
+                                this.AccGrp.SetFieldByName("AccNo", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo));
+                                this.AccGrp.SetFieldByName("Cur", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.Cur));
+                                this.AccGrp.SetFieldByName("AccName", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctName));
+                                this.AccGrp.SetFieldByName("AccType", this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctType));
                             }
                         }
                     }
@@ -728,7 +728,7 @@ namespace SysSetting
                     {
                         #region 从现有账户组中移出
                         string AcctStr = li.SubItems[0].Text;
-                        string Acct = this.AcctOcj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo);///获取账户编号
+                        string Acct = this.AcctAuthObj.GetSubItem(AcctStr, csAccountQuery.dataID.AcctNo);///获取账户编号
                         // opt is the row that ties this account to the current group. A miss gives
                         // -1.
                         opt = this.AccGrp.getIndexByFilterStr("GroupNo = '" + AcctGroupNo + "' AND GroupName = '" + GroupName + "'" + " AND AccNo='" + Acct + "'");
@@ -1070,7 +1070,7 @@ namespace SysSetting
         {
             StringCollection aryUnGroup = null;
             StringCollection TmpList = this.AccGrp.getSpecialAcctList("1 = 1");//账户组的账户成员账户列表           
-            StringCollection TmpList2 = this.AcctOcj.getSpecialAcctList("1 = 1");//AccInfo.acc文件数据
+            StringCollection TmpList2 = this.AcctAuthObj.getSpecialAcctList("1 = 1");//AccInfo.acc文件数据
 
             //非当前组账户取账户列表与账户组成员账户集合的差集
             if (this.comboBoxEx1.Text.Trim() == "非当前组账户")
@@ -1161,7 +1161,7 @@ namespace SysSetting
             StringCollection UnGroupList = null;
 
             StringCollection TmpList1 = this.AccGrp.getSpecialAcctList("GroupNo='" + cmbGroup.Text.Split('-')[0].Trim() + "'");//账户组的账户成员账户列表           
-            StringCollection TmpList2 = this.AcctOcj.getSpecialAcctList("1 = 1");//AccInfo.acc文件数据
+            StringCollection TmpList2 = this.AcctAuthObj.getSpecialAcctList("1 = 1");//AccInfo.acc文件数据
             //非当前组账户取账户列表与账户组成员账户集合的差集
 
             if (this.comboBoxEx1.Text.Trim() == "非当前组账户")

@@ -620,7 +620,7 @@ namespace SysSetting
                     }
                 }
 
-                double iMaxAmt = 0;
+                double dMaxAmt = 0;
                 for (int i = 0; i <= data.iRecordCounts - 1; i++)
                 {
                     string s = data.GetFieldByNames("LevelList", i);
@@ -629,10 +629,10 @@ namespace SysSetting
                     // five parts would make the ss indexes below throw.
                     string[] ss = s.Split('/');
 
-                    string minAmt = data.GetFieldByNames("MaxAmt", i);
+                    string maxAmt = data.GetFieldByNames("MaxAmt", i);
                     // A tier amount that will not parse stops the whole listing, so no partial
                     // grid is shown.
-                    if (!double.TryParse(minAmt, out iMaxAmt))
+                    if (!double.TryParse(maxAmt, out dMaxAmt))
                     {
                         PubDialog.ShowDlgForm("返回金额档数据有误", pubDlgInfo.mt_Information);
                         return false;
@@ -642,13 +642,13 @@ namespace SysSetting
                         // Amounts are shown with two decimals, for example 50000 becomes
                         // "50000.00". Rows added or changed later use the same "F2" format, so all
                         // rows look alike.
-                        minAmt = string.Format("{0:F2}", iMaxAmt);
-                        data.SetFieldByNames("MaxAmt", minAmt, i);
+                        maxAmt = string.Format("{0:F2}", dMaxAmt);
+                        data.SetFieldByNames("MaxAmt", maxAmt, i);
                     }
 
                     // The control mode key is shown as its dictionary 120 text.
                     // GetCurDataTableValue reverses this mapping when a row is selected.
-                    var strCtrMetho = base.DictObj.GetValue(120, data.GetFieldByNames("CheckFlag", i));
+                    var strCtrlMode = base.DictObj.GetValue(120, data.GetFieldByNames("CheckFlag", i));
                     ucShowCheckConfig.dgvSimeple.Rows.Add(
                        base.DictObj.GetValue(118, this.cmbTransCodeSeldarel.GetDictKey()),
                        base.DictObj.GetValue(41, this.cmbCur.GetDictKey()),
@@ -658,7 +658,7 @@ namespace SysSetting
                        ss[2],
                        ss[3],
                        ss[4],
-                       strCtrMetho
+                       strCtrlMode
                        );
                 }
             }

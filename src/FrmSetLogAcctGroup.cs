@@ -108,7 +108,7 @@ namespace SysSetting
                 if (AcctDataImportTemp == null) return;
                 string Prov = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Prov);
                 string AccNo = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.AcctNo);
-                string Cul = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Cur);
+                string Cur = Account.GetSubItem(cmbDbAcct.Text, csAccountQuery.dataID.Cur);
                 // If the group query returned no field layout, the layout is loaded from the
                 // CQLT03 interface so Insert below has the columns to fill.
                 if (CsDataImportObj.iFieldCounts == 0)
@@ -122,7 +122,7 @@ namespace SysSetting
                     string LogAccName = AcctDataImportTemp.GetFieldByNames("LogAccName", i);
 
                     csDataImport caData = new csDataImport();
-                    string Str = "Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cul + "' and LogAccNo = '" + LogAccNo + "'";
+                    string Str = "Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cur + "' and LogAccNo = '" + LogAccNo + "'";
                     // A sub-ledger with no group row for this account is added to the default
                     // group 1000 "未分组账簿". So every sub-ledger of the account appears in exactly
                     // one list.
@@ -136,7 +136,7 @@ namespace SysSetting
                         CsDataImportObj.SetFieldByName("GroupName", "未分组账簿");
                         CsDataImportObj.SetFieldByName("Prov", Prov);
                         CsDataImportObj.SetFieldByName("AccNo", AccNo);
-                        CsDataImportObj.SetFieldByName("Cur", Cul);
+                        CsDataImportObj.SetFieldByName("Cur", Cur);
                         CsDataImportObj.SetFieldByName("LogAccNo", LogAccNo);
                         CsDataImportObj.SetFieldByName("LogAccName", LogAccName);
                     }
@@ -144,11 +144,11 @@ namespace SysSetting
                     {
                         // For a sub-ledger already grouped, only its name is refreshed when the
                         // sub-ledger query reports a different name; its group is kept.
-                        Str = "Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cul + "' and LogAccNo = '" + LogAccNo + "'"
+                        Str = "Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cur + "' and LogAccNo = '" + LogAccNo + "'"
                             + " and LogAccName ='" + LogAccName + "'";
                         if (!CsDataImportObj.select(ref caData, Str) || (caData != null && caData.iRecordCounts == 0))
                         {
-                            int Index = CsDataImportObj.getIndexByFilterStr("Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cul + "' and LogAccNo = '" + LogAccNo + "'");
+                            int Index = CsDataImportObj.getIndexByFilterStr("Prov = '" + Prov + "' and AccNo = '" + AccNo + "' and Cur = '" + Cur + "' and LogAccNo = '" + LogAccNo + "'");
                             CsDataImportObj.SetFieldByNames("LogAccName", LogAccName, Index);
                         }
 
@@ -396,25 +396,25 @@ namespace SysSetting
                 // it is cleared after use so a later dialog starts empty.
                 if (AcctGroupName != "")
                 {
-                    int TempInt = 0;
-                    int ListInt = 0;
+                    int MaxGroupNo = 0;
+                    int ItemGroupNo = 0;
                     //取得列表中最大的账簿组号
                     for (int i = 0; i < cmbGroup.Items.Count; i++)
                     {
                         // The new group number is one more than the highest GroupNo in the combo,
                         // which also holds groups added but still empty. For example, groups 1000
                         // and 1003 give 1004. Every GroupNo must parse as an integer.
-                        ListInt = Convert.ToInt32(cmbGroup.Items[i].ToString().Split('-')[0]);
-                        if (ListInt > TempInt)
+                        ItemGroupNo = Convert.ToInt32(cmbGroup.Items[i].ToString().Split('-')[0]);
+                        if (ItemGroupNo > MaxGroupNo)
                         {
-                            TempInt = ListInt;
+                            MaxGroupNo = ItemGroupNo;
                         }
                     }
-                    TempInt++;
+                    MaxGroupNo++;
                     // A new group exists only in the combo until sub-ledgers are moved into it,
                     // since no data row carries its number yet.
-                    cmbGroup.Items.Add(TempInt.ToString() + "-" + AcctGroupName);
-                    cmbGroup.SelectedIndex = cmbGroup.Items.IndexOf(TempInt.ToString() + "-" + AcctGroupName);             
+                    cmbGroup.Items.Add(MaxGroupNo.ToString() + "-" + AcctGroupName);
+                    cmbGroup.SelectedIndex = cmbGroup.Items.IndexOf(MaxGroupNo.ToString() + "-" + AcctGroupName);             
                     AcctGroupName = "";
                 }
                 btnState();  
