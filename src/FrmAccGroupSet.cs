@@ -125,7 +125,6 @@ namespace SysSetting
 		        int iGpNo = 0;
 		        while (!AccGrp.IsEof())
 		        {
-			        iGpNo = 0;
 			        iGpNo = Convert.ToInt32(AccGrp.GetFieldByName("GroupNo"));
 			        if (iGpNo > CurrentMaxNo) CurrentMaxNo = iGpNo;
 			        // Combo entries use the form "GroupNo-GroupName", for example "1001-Payroll".
@@ -316,7 +315,6 @@ namespace SysSetting
                 // ungrouped entry as well.
                 if (AcctGroupName != "")
                 {
-                    int num = 0;
                     for (int i = 0; i < cmbGroup.Items.Count; i++)
                     {
                         string sName = cmbGroup.Items[i].ToString().Split(new char[] { '-' }, 2)[1];
@@ -326,10 +324,9 @@ namespace SysSetting
                             return;
                         }
                     }
-                    num = CurrentMaxNo + 1;
-                    CurrentMaxNo = num;
+                    CurrentMaxNo++;
 
-                    cmbGroup.Items.Add(num.ToString() + "-" + AcctGroupName);
+                    cmbGroup.Items.Add(CurrentMaxNo.ToString() + "-" + AcctGroupName);
                     cmbGroup.SelectedIndex = cmbGroup.Items.Count - 1;
                 }
                 AcctGroupName = "";
@@ -418,8 +415,7 @@ namespace SysSetting
             try
             {
                 string AcctGroupNo, AcctGroupName, AcctNo;
-                string[] strArray = null;
-                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
+                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 AcctGroupNo = strArray[0];
                 AcctGroupName = strArray[1];
                 // Accounts cannot be added to group 1000 this way. They return there only when
@@ -524,8 +520,7 @@ namespace SysSetting
             try
             {
                 string AcctGroupNo, AcctGroupName, AcctNo;
-                string[] strArray = null;
-                strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
+                string[] strArray = cmbGroup.Items[cmbGroup.SelectedIndex].ToString().Split(new char[] { '-' }, 2);
                 AcctGroupNo = strArray[0];
                 AcctGroupName = strArray[1];
                 if (AcctGroupNo == "1000")
@@ -833,8 +828,7 @@ namespace SysSetting
             AccGrp.MoveFirst();
             while (!AccGrp.IsEof())
             {
-                int iGpNo = 0;
-                iGpNo = Convert.ToInt32(AccGrp.GetFieldByName("GroupNo"));
+                int iGpNo = Convert.ToInt32(AccGrp.GetFieldByName("GroupNo"));
                 string s = iGpNo.ToString() + "-" + AccGrp.GetFieldByName("GroupName");
                 if(!cmbGroup.Items.Contains(s))
                 {

@@ -778,7 +778,6 @@ namespace SysSetting
                 FrmAddGroupSeldarel FrmAdd = new FrmAddGroupSeldarel(this);
                 frminfo.FormShow(FrmAdd, "dialog");
 
-                int tempGroupNo;            
                 if (this.AcctGroupName != "")
                 {
                     for (int i = 0; i < this.cmbGroup.Items.Count; i++)
@@ -791,11 +790,9 @@ namespace SysSetting
                             return;
                         }                        
                     }
-                        // CurrentMaxNo is only counted here. The number shown for the group comes
-                        // from the dialog.
-                        tempGroupNo = this.CurrentMaxNo+1; 
-                       
-                    this.CurrentMaxNo = tempGroupNo;
+                    // CurrentMaxNo is only counted here. The number shown for the group comes
+                    // from the dialog.
+                    this.CurrentMaxNo++;
                     cmbGroup.Items.Add(this.OutAcctGroupNo.Trim() + "-" + this.AcctGroupName.Trim());
                     this.cmbGroup.SelectedIndex = this.cmbGroup.Items .Count-1;
                 }
@@ -935,7 +932,7 @@ namespace SysSetting
                         string AcctGroupNo = "";
                         string GroupName;
                         string[] TmpStrs = null;
-                        string GroupNoStr = this.cmbGroup.Text.ToString();
+                        string GroupNoStr = this.cmbGroup.Text;
                         TmpStrs = GroupNoStr.Split(new char[] { '-' }, 2);//新格式
                         AcctGroupNo = TmpStrs[0];
                         GroupName = TmpStrs[1];

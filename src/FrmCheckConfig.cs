@@ -224,20 +224,19 @@ namespace SysSetting
         {
             if (IsSeldarel)
             {
-                int i = Index;
                 // The grid column order set in Init for this mode is fixed: cell 2 is the amount
                 // tier, cells 3 to 7 are the reviewer counts for levels one to five, and cell 8 is
                 // the control mode text. Any change to the column list must keep these indexes in
                 // step.
-                Amt = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[2].Value.ToString();
-                One = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[3].Value.ToString();
-                Two = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[4].Value.ToString();
-                Three = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[5].Value.ToString();
-                Four = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[6].Value.ToString();
-                Five = ucShowCheckConfig.dgvSimeple.Rows[i].Cells[7].Value.ToString();
+                Amt = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[2].Value.ToString();
+                One = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[3].Value.ToString();
+                Two = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[4].Value.ToString();
+                Three = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[5].Value.ToString();
+                Four = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[6].Value.ToString();
+                Five = ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[7].Value.ToString();
                 // Cell 8 holds the display text from dictionary 120, so it is mapped back to its
                 // key before use. The key "1" means strict control.
-                ControlFlag = base.DictObj.GetSubID(120, Convert.ToString(ucShowCheckConfig.dgvSimeple.Rows[i].Cells[8].Value));
+                ControlFlag = base.DictObj.GetSubID(120, Convert.ToString(ucShowCheckConfig.dgvSimeple.Rows[Index].Cells[8].Value));
 
                 // A new CheckConfigInfo each call: the grid carries no audit weight, limit count or
                 // lowest operator level, so none may be left over from an earlier add or modify.
@@ -251,7 +250,7 @@ namespace SysSetting
                 checkConfig.Level3Count = Int32.Parse(Three);
                 checkConfig.Level4Count = Int32.Parse(Four);
                 checkConfig.Level5Count = Int32.Parse(Five);
-                checkConfig.IsStrictControl = ControlFlag == "1";
+                checkConfig.IsStrictControl = ControlFlag == CheckConfigInfo.StrictControlValue;
             }
             else
             {
@@ -279,7 +278,7 @@ namespace SysSetting
                 checkConfig.Level3Count = Int32.Parse(Three);
                 checkConfig.Level4Count = Int32.Parse(Four);
                 checkConfig.Level5Count = Int32.Parse(Five);
-                checkConfig.IsStrictControl = ControlFlag == "1";
+                checkConfig.IsStrictControl = ControlFlag == CheckConfigInfo.StrictControlValue;
                 checkConfig.Audit = Int32.Parse(AuditWeight);
                 checkConfig.LowestOperatorLevel = Int32.Parse(LowOpWeight);
                 checkConfig.LimitTimes = Int32.Parse(LimitTimes);              

@@ -40,7 +40,7 @@ namespace SysSetting
             this.edtFive.Text = Five;
             // The not-strict codes of either edition ("0", "2") or "否" clear the box. Any other
             // value, including an empty one, checks it.
-            if (Control == "0" || Control == CheckConfigInfo.NotStrictControlValue || Control == "否")
+            if (Control == CheckConfigInfo.NotStrictControlValueSeldarel || Control == CheckConfigInfo.NotStrictControlValue || Control == "否")
             {
                 this.chkControl.Checked = false;
             }
@@ -128,11 +128,11 @@ namespace SysSetting
             GetOpLevel();
 
             checkConfig.Amount = edtAmt.Value;
-            checkConfig.Level1Count = (int)edtOne.Value;
-            checkConfig.Level2Count = (int)edtTwo.Value;
-            checkConfig.Level3Count = (int)edtThree.Value;
-            checkConfig.Level4Count = (int)edtFour.Value;
-            checkConfig.Level5Count = (int)edtFive.Value;
+            checkConfig.Level1Count = edtOne.Value;
+            checkConfig.Level2Count = edtTwo.Value;
+            checkConfig.Level3Count = edtThree.Value;
+            checkConfig.Level4Count = edtFour.Value;
+            checkConfig.Level5Count = edtFive.Value;
             // These parse strings that GetOpLevel just wrote, so they must stay after that call.
             checkConfig.LimitTimes = int.Parse(OutLimit);
             checkConfig.Audit = int.Parse(OutAudit);

@@ -493,7 +493,7 @@ namespace SysSetting
         {
             int iCnt;
             string pk="";
-            string strFormatType; ;
+            string strFormatType;
             base.MakePackage();
             // The server reads these by node name. The generic nodes carry setup data: OpName is
             // the starting row, CertNo the format type, CertType the parse text, and DictValue the
