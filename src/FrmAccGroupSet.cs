@@ -69,7 +69,7 @@ namespace SysSetting
 		        // and no lists are built.
 		        if (oAccGrp == null || oAcctAuthObj == null)
 		        {
-			        PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToInitAccounts"), pubDlgInfo.mt_Information, 0);
+			        PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToInitAccounts"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 			        return;
 		        }
                 AccGrp = (csAccountQuery)oAccGrp;
@@ -83,7 +83,7 @@ namespace SysSetting
 	        }
 	        catch (System.Exception ex)
 	        {
-		        PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInInitAccounts", ex.Message), pubDlgInfo.mt_Information, 0);
+		        PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInInitAccounts", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 	        }
         }
 
@@ -163,7 +163,7 @@ namespace SysSetting
 	        }
 	        catch (System.Exception ex)
 	        {
-		        PubDialog.ShowDlgForm("生成账户组初始化树异常！" + ex.Message, pubDlgInfo.mt_Information, 0);
+		        PubDialog.ShowDlgForm("生成账户组初始化树异常！" + ex.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 	        }
         }
 
@@ -286,19 +286,19 @@ namespace SysSetting
 					        AccGrp.SaveToFileExt(AccGrp.LocalFileName,false);
 					        ImportToXml();
 
-                            PubDialog.ShowDlgForm(OperXmlObj.getXmlNodeText("/ap/RespInfo"), pubDlgInfo.mt_Information, 0);
+                            PubDialog.ShowDlgForm(OperXmlObj.getXmlNodeText("/ap/RespInfo"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 					        isModify = false;
 				        }
 			        }
 		        }
 		        else
 		        {
-			        PubDialog.ShowDlgForm(LocaleFramework.GetString("@SettingsUnchanged"), pubDlgInfo.mt_Information, 0);
+			        PubDialog.ShowDlgForm(LocaleFramework.GetString("@SettingsUnchanged"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 		        }
             }
 	        catch(System.Exception Exp)
 	        {
-		        PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInSubmitTrans", Exp.Message), pubDlgInfo.mt_Information, 0);
+		        PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInSubmitTrans", Exp.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
 	        }
         }
 
@@ -320,7 +320,7 @@ namespace SysSetting
                         string sName = cmbGroup.Items[i].ToString().Split(new char[] { '-' }, 2)[1];
                         if (sName.Trim() == AcctGroupName.Trim())
                         {
-                            PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, 0);
+                            PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                             return;
                         }
                     }
@@ -335,7 +335,7 @@ namespace SysSetting
             }
             catch (System.Exception ex)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInAddingGroup", ex.Message), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInAddingGroup", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
             finally
             {
@@ -360,7 +360,7 @@ namespace SysSetting
                 // The ungrouped group holds the fallback rows and cannot be removed.
                 if (name == "未分组账户")
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotDeleteUngroupedGroup"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotDeleteUngroupedGroup"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
 
@@ -396,7 +396,7 @@ namespace SysSetting
             }
             catch (System.Exception ex)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInDeleteAccountGroup", ex.Message), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInDeleteAccountGroup", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
             finally
             {
@@ -422,7 +422,7 @@ namespace SysSetting
                 // removed from their last group.
                 if (AcctGroupNo == "1000")
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotMoveAccountFromUnGroupedToUngrouped"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotMoveAccountFromUnGroupedToUngrouped"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
 
@@ -444,7 +444,7 @@ namespace SysSetting
                     }
                     else
                     {
-                        PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectAccountsToBeGrouped"), pubDlgInfo.mt_Information, 0);
+                        PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectAccountsToBeGrouped"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                         return;
                     }
                 }
@@ -470,7 +470,7 @@ namespace SysSetting
             }
             catch (System.Exception ex)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInMoveAccountsToGroup", ex.Message), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInMoveAccountsToGroup", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
             finally
             {
@@ -525,7 +525,7 @@ namespace SysSetting
                 AcctGroupName = strArray[1];
                 if (AcctGroupNo == "1000")
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotMoveAccountFromUnGroupedToUngrouped"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotMoveAccountFromUnGroupedToUngrouped"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
                 if (lvGroup.CheckedIndices.Count > 0)
@@ -570,13 +570,13 @@ namespace SysSetting
                 }
                 else
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectAccountToDelete"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectAccountToDelete"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
             }
             catch (System.Exception ex)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccursInDeleteAccountFromGroup", ex.Message), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccursInDeleteAccountFromGroup", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
             finally
             {
@@ -637,14 +637,14 @@ namespace SysSetting
                 }
                 else
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToGetAccountsOfGroup"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToGetAccountsOfGroup"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
                 FillUnGroup(GroupNo);               
             }
             catch (System.Exception)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToGetAccountsOfGroup"), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetString("@FailedToGetAccountsOfGroup"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
 
@@ -656,7 +656,7 @@ namespace SysSetting
         {
                if (cmbGroup.SelectedIndex < 0)
                 {
-                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectTheGroupToModify"), pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm(LocaleFramework.GetString("@SelectTheGroupToModify"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
 
@@ -678,14 +678,14 @@ namespace SysSetting
                         string sName = cmbGroup.Items[i].ToString().Split(new char[] { '-' }, 2)[1];
                         if (sName.Trim() == AcctGroupName.Trim())
                         {
-                            PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, 0);
+                            PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotAddWithTheSameGroupName"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                             return;
                         }
                     }
                     // The ungrouped name is fixed because other code looks for "未分组账户" by text.
                     if (name == "未分组账户")
                     {
-                        PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotModifyUnGroupedGroup"), pubDlgInfo.mt_Information, 0);
+                        PubDialog.ShowDlgForm(LocaleFramework.GetString("@CannotModifyUnGroupedGroup"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                         return;
                     }
 
@@ -704,7 +704,7 @@ namespace SysSetting
             }
             catch (System.Exception ex)
             {
-                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInModifyGroup", ex.Message), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm(LocaleFramework.GetFormattedString("@ExceptionOccurInModifyGroup", ex.Message), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
 

@@ -468,7 +468,7 @@ namespace SysSetting
                 // changed is not resent.
                 if (this.isModify)
                 {
-                    if (this.PubDialog.ShowDlgForm("确定要保存该账户组吗？", pubDlgInfo.mt_Confirmation, 3) == DialogResult.OK)
+                    if (this.PubDialog.ShowDlgForm("确定要保存该账户组吗？", pubDlgInfo.mt_Confirmation, pubDlgButton.mb_OKAndCancel) == DialogResult.OK)
                     {
                         if (this.SaveChange())
                         {
@@ -714,7 +714,7 @@ namespace SysSetting
                     // SaveChange then sends C211 for it, if the back end knew it.
                     if (this.lvGroup.CheckedIndices.Count == this.lvGroup.Items.Count)
                     {
-                        if (this.PubDialog.ShowDlgForm("确定要将该组下所有账户删除吗？删除后该组将自动删除", pubDlgInfo.mt_Confirmation, "", 3) != DialogResult.OK)
+                        if (this.PubDialog.ShowDlgForm("确定要将该组下所有账户删除吗？删除后该组将自动删除", pubDlgInfo.mt_Confirmation, "", pubDlgButton.mb_OKAndCancel) != DialogResult.OK)
                         {
                             return;
                         }
@@ -838,7 +838,7 @@ namespace SysSetting
                     this.PubDialog.ShowDlgForm("不能删除未分组账户组", pubDlgInfo.mt_Information);
                     return;
                 }
-                if (this.PubDialog.ShowDlgForm("确定要将删除该账户组吗？", pubDlgInfo.mt_Confirmation, "", 3) != DialogResult.OK)
+                if (this.PubDialog.ShowDlgForm("确定要将删除该账户组吗？", pubDlgInfo.mt_Confirmation, "", pubDlgButton.mb_OKAndCancel) != DialogResult.OK)
                 {
                     return;
                 }

@@ -101,7 +101,7 @@ namespace SysSetting
             if (edtAmt.Text == "0.00")
             {
                 PubDialog.ShowDlgForm("金额档不能为0", pubField.pubDlgInfo.mt_Information,
-                    0);
+                    pubField.pubDlgButton.mb_OK);
                 edtAmt.Focus();
                 return;
             }
@@ -110,7 +110,7 @@ namespace SysSetting
             if (edtFive.Value == 0 && edtFour.Value == 0 && edtOne.Value == 0 && edtThree.Value == 0 && edtTwo.Value == 0)
             {
                 PubDialog.ShowDlgForm("至少有一个级别人数不能为0", pubField.pubDlgInfo.mt_Information,
-                    0);
+                    pubField.pubDlgButton.mb_OK);
                 return;
             }
             // Set before Close so the caller gets OK. The early returns above leave the dialog

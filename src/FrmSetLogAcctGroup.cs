@@ -63,7 +63,7 @@ namespace SysSetting
         {            
             if (cmbDbAcct.Text == "")
             {
-                PubDialog.ShowDlgForm("请选择一个账户!", pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("请选择一个账户!", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return;
             }
             // All action buttons stay disabled while the two queries run, so no save or move can
@@ -93,7 +93,7 @@ namespace SysSetting
         void CompareAcct()
         {
             //添加多级账簿里没有的账簿分组数据
-            if (AcctDataImport.iRecordCounts <= 0) PubDialog.ShowDlgForm("没有账簿分组数据!", pubDlgInfo.mt_Information, 0);
+            if (AcctDataImport.iRecordCounts <= 0) PubDialog.ShowDlgForm("没有账簿分组数据!", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             else
             {
                 // The select call with these eight fields yields one row per distinct sub-ledger,
@@ -102,7 +102,7 @@ namespace SysSetting
                 if (AcctDataImport.select(ref AcctDataImportTemp, true, "", ""
                     , new string[8] { "LogAccNo", "Level", "LogAccName", "UpLogAccNo", "Bak", "marker", "StartDate", "Status" }) == false)
                 {
-                    PubDialog.ShowDlgForm("去掉重复账簿分组数据错误!", pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm("去掉重复账簿分组数据错误!", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
                 if (AcctDataImportTemp == null) return;
@@ -212,7 +212,7 @@ namespace SysSetting
             }
             catch (Exception e)
             {
-                PubDialog.ShowDlgForm("查询多级账簿分组交易异常：" + e.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("查询多级账簿分组交易异常：" + e.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return false;
             }
         }
@@ -235,7 +235,7 @@ namespace SysSetting
             }
             catch (Exception e)
             {
-                PubDialog.ShowDlgForm("查询多级账簿交易异常：" + e.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("查询多级账簿交易异常：" + e.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return false;
             }
         }
@@ -301,7 +301,7 @@ namespace SysSetting
         {
             if (cmbDbAcct.Text == "")
             {
-                PubDialog.ShowDlgForm("请选择结算账号", pubDlgInfo.mt_Information, "", 0);
+                PubDialog.ShowDlgForm("请选择结算账号", pubDlgInfo.mt_Information, "", pubDlgButton.mb_OK);
                 return false;
             }
             return true;
@@ -321,7 +321,7 @@ namespace SysSetting
                 // writes its own batch file; the same name is sent in the package.
                 GroupFileName = "UpLogAccGroup." + ClientInfo.GetFieldByName("CorpNo")  + "_" + ClientInfo.GetFieldByName("OpNo");
                 // Cancelling sends nothing.
-                if (PubDialog.ShowDlgForm("确定要保存账簿分组吗？", pubDlgInfo.mt_Confirmation, "", 3) != DialogResult.OK)
+                if (PubDialog.ShowDlgForm("确定要保存账簿分组吗？", pubDlgInfo.mt_Confirmation, "", pubDlgButton.mb_OKAndCancel) != DialogResult.OK)
                 {
                     return;
                 }
@@ -334,12 +334,12 @@ namespace SysSetting
                 //维持交易
                 if (Submit())
                 {
-                    PubDialog.ShowDlgForm("设置成功", pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm("设置成功", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 }
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("保存账簿分组交易异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("保存账簿分组交易异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         //保存账簿分组
@@ -421,7 +421,7 @@ namespace SysSetting
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("新增账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("新增账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         //修改
@@ -431,13 +431,13 @@ namespace SysSetting
             {
                 if (cmbGroup.Text == "")
                 {
-                    PubDialog.ShowDlgForm("请选择需要修改的组别", pubDlgInfo.mt_Information, "", 0);
+                    PubDialog.ShowDlgForm("请选择需要修改的组别", pubDlgInfo.mt_Information, "", pubDlgButton.mb_OK);
                     return;
                 }
                 // Group 1000 is refused, protecting the default group's name.
                 if (cmbGroup.Text.StartsWith("1000-"))
                 {
-                    PubDialog.ShowDlgForm("不能修改未分组账簿名", pubDlgInfo.mt_Information, "", 0);
+                    PubDialog.ShowDlgForm("不能修改未分组账簿名", pubDlgInfo.mt_Information, "", pubDlgButton.mb_OK);
                     return;
                 }
                 FormMainInfo MainFormInfo = FormMainInfo.Instance;
@@ -468,7 +468,7 @@ namespace SysSetting
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("修改账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("修改账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         //删除
@@ -478,10 +478,10 @@ namespace SysSetting
             {
                 if (cmbGroup.Text == "")
                 {
-                    PubDialog.ShowDlgForm("请选择需要删除的组别", pubDlgInfo.mt_Information, "", 0);
+                    PubDialog.ShowDlgForm("请选择需要删除的组别", pubDlgInfo.mt_Information, "", pubDlgButton.mb_OK);
                     return;
                 }
-                if (PubDialog.ShowDlgForm("确定要删除此账簿组吗？", pubDlgInfo.mt_Confirmation, "", 3) == DialogResult.Cancel)
+                if (PubDialog.ShowDlgForm("确定要删除此账簿组吗？", pubDlgInfo.mt_Confirmation, "", pubDlgButton.mb_OKAndCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
@@ -490,7 +490,7 @@ namespace SysSetting
                 string GroupName = NoAName[1];
                 if (GroupNo == "1000" && GroupName == "未分组账簿")
                 {
-                    PubDialog.ShowDlgForm("已经是未分组账簿，不能再删了！", pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm("已经是未分组账簿，不能再删了！", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
                 //组中没有账簿时直接删除组别
@@ -515,7 +515,7 @@ namespace SysSetting
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("删除账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("删除账簿组出现异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         //组别选择
@@ -548,7 +548,7 @@ namespace SysSetting
         {
             if (cmbGroup.Text == "")
             {
-                PubDialog.ShowDlgForm("请选择组别!", pubDlgInfo.mt_Information, "", 0);
+                PubDialog.ShowDlgForm("请选择组别!", pubDlgInfo.mt_Information, "", pubDlgButton.mb_OK);
                 return;
             }
             try
@@ -577,13 +577,13 @@ namespace SysSetting
                 }
                 else
                 {
-                    PubDialog.ShowDlgForm("请选择未分组账簿", pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm("请选择未分组账簿", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("移动账簿到账簿组发生异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("移动账簿到账簿组发生异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         //从分组账簿移出到未分组账簿
@@ -615,14 +615,14 @@ namespace SysSetting
                 }
                 else
                 {
-                    PubDialog.ShowDlgForm("请选择已分组账簿", pubDlgInfo.mt_Information, 0);
+                    PubDialog.ShowDlgForm("请选择已分组账簿", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                     return;
                 }
                 btnState();
             }
             catch (Exception ee)
             {
-                PubDialog.ShowDlgForm("移动分组账簿到未分组账簿发生异常：" + ee.Message, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("移动分组账簿到未分组账簿发生异常：" + ee.Message, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
         }
         void btnState()

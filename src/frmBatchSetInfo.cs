@@ -408,7 +408,7 @@ namespace SysSetting
             // An empty selection would match no transaction code, so the user is prompted instead.
             if (cmbTransCode.Text == "")
             {
-                PubDialog.ShowDlgForm("请选择交易", pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("请选择交易", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return;
             }            
             for (iCnt = 0; iCnt <= FFS.iRecordCounts - 1; iCnt++)
@@ -479,7 +479,7 @@ namespace SysSetting
             }
             // The ERP position is required, but the length may be left empty.
             if (txtERPCol.Text == ""){
-                PubDialog.ShowDlgForm("ERP对应字段不能为空", pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("ERP对应字段不能为空", pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return;
             }
             nRowIndex = lvField.SelectedIndices[0];

@@ -6,7 +6,7 @@ using pubField;
 namespace CLPubFunction
 {
     /// <summary>
-    /// 模式消息框。按钮 0 只有“确定”，3 为“确定”和“取消”；不给按钮时，确认类消息带“取消”。
+    /// 模式消息框。按钮 mb_OK 只有“确定”，mb_OKAndCancel 为“确定”和“取消”；不给按钮时，确认类消息带“取消”。
     /// </summary>
     public class CSPubDialog
     {
@@ -17,25 +17,15 @@ namespace CLPubFunction
 
         public DialogResult ShowDlgForm(string msg, pubDlgInfo kind)
         {
-            return ShowDlgForm(msg, kind, "", kind == pubDlgInfo.mt_Confirmation ? 3 : 0);
-        }
-
-        public DialogResult ShowDlgForm(string msg, pubDlgInfo kind, int buttons)
-        {
-            return ShowDlgForm(msg, kind, "", buttons);
+            return ShowDlgForm(msg, kind, "", kind == pubDlgInfo.mt_Confirmation ? pubDlgButton.mb_OKAndCancel : pubDlgButton.mb_OK);
         }
 
         public DialogResult ShowDlgForm(string msg, pubDlgInfo kind, pubDlgButton buttons)
         {
-            return ShowDlgForm(msg, kind, "", (int)buttons);
+            return ShowDlgForm(msg, kind, "", buttons);
         }
 
         public DialogResult ShowDlgForm(string msg, pubDlgInfo kind, string caption, pubDlgButton buttons)
-        {
-            return ShowDlgForm(msg, kind, caption, (int)buttons);
-        }
-
-        public DialogResult ShowDlgForm(string msg, pubDlgInfo kind, string caption, int buttons)
         {
             using (Form dlg = new Form())
             {
@@ -54,11 +44,11 @@ namespace CLPubFunction
                 Button ok = new Button();
                 ok.Text = "确定";
                 ok.DialogResult = DialogResult.OK;
-                ok.Location = new Point(buttons == 3 ? 95 : 140, 90);
+                ok.Location = new Point(buttons == pubDlgButton.mb_OKAndCancel ? 95 : 140, 90);
                 dlg.Controls.Add(ok);
                 dlg.AcceptButton = ok;
                 dlg.CancelButton = ok;
-                if (buttons == 3)
+                if (buttons == pubDlgButton.mb_OKAndCancel)
                 {
                     Button cancel = new Button();
                     cancel.Text = "取消";

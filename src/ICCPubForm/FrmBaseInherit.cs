@@ -101,7 +101,7 @@ namespace ICCPubForm
         {
             if (IsShowDialog && OperXmlObj.getXmlNodeText("/ap/RespCode") != "0000")
             {
-                PubDialog.ShowDlgForm("交易失败：" + OperXmlObj.getXmlNodeText("/ap/RespInfo"), pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("交易失败：" + OperXmlObj.getXmlNodeText("/ap/RespInfo"), pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
             }
             return true;
         }
@@ -143,7 +143,7 @@ namespace ICCPubForm
             string error;
             if (!CommClient.SendRecv(OperXmlObj, out error))
             {
-                PubDialog.ShowDlgForm("与服务器通讯失败：" + error, pubDlgInfo.mt_Information, 0);
+                PubDialog.ShowDlgForm("与服务器通讯失败：" + error, pubDlgInfo.mt_Information, pubDlgButton.mb_OK);
                 return false;
             }
             return OperXmlObj.getXmlNodeText("/ap/RespCode") == "0000";
